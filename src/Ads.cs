@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+public class Ads : MonoBehaviour
+{
+    public ScoreManager scoreManager;
+    void Start(){
+         Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", true);
+         // Any inspector value is replaced by the first ScoreManager found.
+         scoreManager = FindObjectOfType(typeof(ScoreManager)) as ScoreManager;
+    }
+    public void ShowAd(){
+        Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", true);
+
+            if(Advertisement.IsReady())
+        {
+            Advertisement.Show();
+            
+        }
+            // The 1000 points are added whether or not an ad was ready.
+            scoreManager.score += 1000;
+    }
+    public void pelkka_ShowAd(){
+        Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", true);
+            if(Advertisement.IsReady())
+        {
+            Advertisement.Show();
+            
+        }
+    }
+}

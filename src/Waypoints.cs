@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Static list of this object's children in order; a second instance replaces it.
+/// </summary>
+public class Waypoints : MonoBehaviour {
+
+	public static Transform[] points;
+
+	void Awake () {
+		points = new Transform[transform.childCount];
+		for(int i = 0; i < points.Length; i++)
+		{
+		points[i] = transform.GetChild(i);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members, so adding it to an object does nothing.
+/// </summary>
+public class mobilesingle : MonoBehaviour {
+
+
+
+}
