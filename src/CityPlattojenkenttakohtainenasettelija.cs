@@ -91,8 +91,8 @@ public class CityPlattojenkenttakohtainenasettelija : MonoBehaviour
             platta8.transform.position = new Vector3(3098f, 243f, platta8.transform.position.z);
             platta9.transform.position = new Vector3(2547.62f, 113.0000f, platta9.transform.position.z);
             platta10.transform.position = new Vector3(3153.3f, -36.9f, platta10.transform.position.z);
-            platta11.transform.position = new Vector3(2549.6f, -35.2f, platta10.transform.position.z);
-            platta12.transform.position = new Vector3(2884.6f, 222f, platta11.transform.position.z);            
+            platta11.transform.position = new Vector3(2549.6f, -35.2f, platta11.transform.position.z);
+            platta12.transform.position = new Vector3(2884.6f, 222f, platta12.transform.position.z);            
             plattatankki.transform.position = new Vector3(3010f, 236f, plattatankki.transform.position.z);
             plattatankki2.transform.position = new Vector3(2703.4f, -18.5f, plattatankki2.transform.position.z);
             // plattakaanteinen1 and plattanormi1 get the same point, 2649, 249, in every sublevel,
@@ -115,8 +115,8 @@ public class CityPlattojenkenttakohtainenasettelija : MonoBehaviour
             platta8.transform.position = new Vector3(3098f, 243f, platta8.transform.position.z);
             platta9.transform.position = new Vector3(2606.1f, -71.6f, platta9.transform.position.z);
             platta10.transform.position = new Vector3(3153.3f, -36.9f, platta10.transform.position.z);
-            platta11.transform.position = new Vector3(2549.6f, 90.5f, platta10.transform.position.z);
-            platta12.transform.position = new Vector3(2884.6f, 222f, platta11.transform.position.z);            
+            platta11.transform.position = new Vector3(2549.6f, 90.5f, platta11.transform.position.z);
+            platta12.transform.position = new Vector3(2884.6f, 222f, platta12.transform.position.z);            
             plattatankki.transform.position = new Vector3(3010f, 236f, plattatankki.transform.position.z);
             plattatankki2.transform.position = new Vector3(2754.2f, -17f, plattatankki2.transform.position.z);
             plattakaanteinen1.transform.position = new Vector3(2649f, 249f, plattakaanteinen1.transform.position.z);
@@ -140,8 +140,8 @@ public class CityPlattojenkenttakohtainenasettelija : MonoBehaviour
             platta8.transform.position = new Vector3(3098, 243f, platta8.transform.position.z);
             platta9.transform.position = new Vector3(2617.8f, -75.4f, platta9.transform.position.z);
             platta10.transform.position = new Vector3(3124f, 178f, platta10.transform.position.z);
-            platta11.transform.position = new Vector3(2549.6f, 90.5f, platta10.transform.position.z);
-            platta12.transform.position = new Vector3(2884.6f, 222f, platta11.transform.position.z);            
+            platta11.transform.position = new Vector3(2549.6f, 90.5f, platta11.transform.position.z);
+            platta12.transform.position = new Vector3(2884.6f, 222f, platta12.transform.position.z);            
             plattatankki.transform.position = new Vector3(3010f, 236f, plattatankki.transform.position.z);
             plattatankki2.transform.position = new Vector3(2735.8f, -17.9f, plattatankki2.transform.position.z);
             plattakaanteinen1.transform.position = new Vector3(2649f, 249f, plattakaanteinen1.transform.position.z);

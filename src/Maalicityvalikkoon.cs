@@ -581,12 +581,14 @@ public class Maalicityvalikkoon : MonoBehaviour
         kellonKirjaus();
         }
         
-        // From level 5 on, this message is the Finnish text for every kieli value. Only the record
-        // message in kellonKirjaus follows the language setting.
         if (kello.tt > city5vanhaAika && city5vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city5aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city5aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city5aika.ToString("0.000");
         }
         // Here the menu is scheduled before the cleared flag is written. The order does not
         // matter, because Invoke runs viive later anyway.
@@ -634,8 +636,12 @@ public class Maalicityvalikkoon : MonoBehaviour
         
         if (kello.tt > city6vanhaAika && city6vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city6aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city6aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city6aika.ToString("0.000");
         }
         Invoke("viive", 2);
         PlayerPrefs.SetInt("lapi6city", 1);
@@ -681,8 +687,12 @@ public class Maalicityvalikkoon : MonoBehaviour
 
         if (kello.tt > city7vanhaAika && city7vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city7aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city7aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city7aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi7city", 1);
         Invoke("viive", 2);
@@ -727,8 +737,12 @@ public class Maalicityvalikkoon : MonoBehaviour
 
       if (kello.tt > city8vanhaAika && city8vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city8aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city8aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city8aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi8city", 1);
         Invoke("viive", 2);
@@ -774,8 +788,12 @@ public class Maalicityvalikkoon : MonoBehaviour
             
         if (kello.tt > city9vanhaAika && city9vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city9aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city9aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city9aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi9city", 1);
         Invoke("viive", 2);
@@ -819,8 +837,12 @@ public class Maalicityvalikkoon : MonoBehaviour
         
         if (kello.tt > city10vanhaAika && city10vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city10aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city10aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city10aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi10city", 1);
         Invoke("viive", 2);
@@ -866,8 +888,12 @@ public class Maalicityvalikkoon : MonoBehaviour
         }
         if (kello.tt > city11vanhaAika && city11vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city11aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city11aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city11aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi11city", 1);
         Invoke("viive", 2);
@@ -914,8 +940,12 @@ public class Maalicityvalikkoon : MonoBehaviour
         
         if (kello.tt > city12vanhaAika && city12vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city12aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city12aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city12aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi12city", 1);
         Invoke("viive", 2);
@@ -961,8 +991,12 @@ public class Maalicityvalikkoon : MonoBehaviour
 
         if (kello.tt > city13vanhaAika && city13vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city13aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city13aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city13aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi13city", 1);
         Invoke("viive", 2);
@@ -1008,8 +1042,12 @@ public class Maalicityvalikkoon : MonoBehaviour
 
         if (kello.tt > city14vanhaAika && city14vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city14aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city14aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city14aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi14city", 1);
         Invoke("viive", 2);
@@ -1055,8 +1093,12 @@ public class Maalicityvalikkoon : MonoBehaviour
         
         if (kello.tt > city15vanhaAika && city15vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city15aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city15aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city15aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi15city", 1);
         Invoke("viive", 2);
@@ -1102,8 +1144,12 @@ public class Maalicityvalikkoon : MonoBehaviour
 
         if (kello.tt > city16vanhaAika && city16vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city16aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city16aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city16aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi16city", 1);
         Invoke("viive", 2);
@@ -1149,8 +1195,12 @@ public class Maalicityvalikkoon : MonoBehaviour
         
         if (kello.tt > city17vanhaAika && city17vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city17aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city17aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city17aika.ToString("0.000");
         }
         PlayerPrefs.SetInt("lapi17city", 1);
         Invoke("viive", 2);
@@ -1196,8 +1246,12 @@ public class Maalicityvalikkoon : MonoBehaviour
 
         if (kello.tt > city18vanhaAika && city18vanhaAika != 0)
         {
-            parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
-                                  city18aika.ToString("0.000");
+            if (kieli == 1)
+                parasaikasiTXT.text = "Aikasi ei riittänyt uuteen ennätykseen \n             Aikasi " + kello.tt.ToString("0.000") + "\n Ennätysaika " +
+                                      city18aika.ToString("0.000");
+            if (kieli == 2)
+                parasaikasiTXT.text = "Your time wasn´t good enough for new record \n             Time " +
+                                      kello.tt.ToString("0.000") + "\n Recordtime " + city18aika.ToString("0.000");
         }
         // Marks city level 18 as cleared on every finish. The key name follows the pattern "lapi"
         // + level number + "city".

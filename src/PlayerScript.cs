@@ -60,7 +60,7 @@ public class PlayerScript : MonoBehaviour
                 Health = Health - 2;
             }
         }
-        if (currentHealth == 0)
+        if (currentHealth <= 0)
         {
             Fuel0 = true;
         }

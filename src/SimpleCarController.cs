@@ -797,15 +797,13 @@ void pakkofalse ()
        
         
         
-                // && binds before ||, so the right arrow applies this torque whether grounded or
-                // not; the same holds for the next block.
-                if (renkaatmaassa && CrossPlatformInputManager.GetButton("Jump")|| Input.GetKey(KeyCode.RightArrow))
+                if (renkaatmaassa && (CrossPlatformInputManager.GetButton("Jump")|| Input.GetKey(KeyCode.RightArrow)))
         {
             RB.AddTorque(transform.up * 1000 * ilmarotaatioKerroin * Time.deltaTime);//EN KOSKAAN NOLLAA
         }
         
         
-        if (!renkaatmaassa && CrossPlatformInputManager.GetButton("Jump")|| Input.GetKey(KeyCode.RightArrow))
+        if (!renkaatmaassa && (CrossPlatformInputManager.GetButton("Jump")|| Input.GetKey(KeyCode.RightArrow)))
         {
             RB.AddTorque(transform.up * 15000000 * ilmarotaatioKerroin * Time.deltaTime);//ilmat lisäämiststä.
             imaohjausjarruimagepaalle = false;

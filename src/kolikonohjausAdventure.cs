@@ -44,13 +44,8 @@ public class kolikonohjausAdventure : MonoBehaviour {
      void Update()
      {
 
-        // Positions are stored only while the coin is visible, so the check below uses the last
-        // visible snapshot.
-        if (rend.isVisible)
-        {
-            pos = transform.position;
-            campos = Camera.main.transform.position;
-        }
+        pos = transform.position;
+        campos = Camera.main.transform.position;
        
 
         // Once the coin is 10 units or more ahead of the camera on x it is shown and scoreable

@@ -16,7 +16,6 @@ public class ostonappitekstit : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		kieli = PlayerPrefs.GetInt ("kieli");
 		
 	}
 	
@@ -27,6 +26,7 @@ public class ostonappitekstit : MonoBehaviour {
 	void OnEnable () {
 
 		valittuauto = PlayerPrefs.GetInt ("selected_car");
+		kieli = PlayerPrefs.GetInt ("kieli");
 
 		// Only cars 2 and 3 are handled; car 1 leaves both texts as they were.
 		if (valittuauto == 2 && kieli == 1) {

@@ -39,7 +39,7 @@ namespace ObraNor
             }
             set
             {
-                PlayerPrefs.SetInt(CURR_BATCH, (int)Mathf.Repeat(value, rewardBatch.Length-1));
+                PlayerPrefs.SetInt(CURR_BATCH, (int)Mathf.Repeat(value, rewardBatch.Length));
             }
         }
 

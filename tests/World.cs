@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Each test starts from an empty world and ends with no script error logged.</summary>
+public abstract class World : IDisposable
+{
+    protected World() => Host.Reset();
+
+    public void Dispose() => Assert.Empty(Host.Errors);
+
+    /// <summary>Builds objects as a scene holds them; their Awake/OnEnable run afterwards.</summary>
+    protected static T Built<T>(Func<T> build)
+    {
+        T result = default;
+        Host.Build(() => result = build());
+        return result;
+    }
+}
