@@ -106,6 +106,7 @@ namespace UnityEngine
         public static Quaternion LookRotation(Vector3 forward, Vector3 up)
         {
             Vector3 f = forward.normalized;
+            if (f.sqrMagnitude == 0) return identity;
             Vector3 r = Vector3.Cross(up, f).normalized;
             if (r.sqrMagnitude < 1e-6f) r = Vector3.Cross(Vector3.right, f).normalized;
             Vector3 u = Vector3.Cross(f, r);
