@@ -42,16 +42,18 @@ public static class Scene
             else if (f.FieldType == typeof(Sprite)) value = Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero);
             else if (typeof(Component).IsAssignableFrom(f.FieldType) && (ns.StartsWith("UnityEngine") || ns == "TMPro"))
                 value = f.FieldType == typeof(Transform) ? Obj(f.Name, parent).transform
+                    : f.FieldType == typeof(Button) ? Button(f.Name, () => { })
                     : new GameObject(f.Name, typeof(RectTransform)).AddComponent(f.FieldType);
             if (value != null) f.SetValue(c, value);
         }
         return c;
     }
 
-    /// <summary>A UI button whose onClick runs the given method, as wired in the inspector.</summary>
+    /// <summary>A UI button (with its Image) whose onClick runs the given method, as wired in the inspector.</summary>
     public static Button Button(string name, Action onClick, Transform parent = null)
     {
         var b = UI<Button>(name, parent);
+        b.gameObject.AddComponent<Image>();
         b.onClick.AddListener(() => onClick());
         return b;
     }

@@ -163,7 +163,13 @@ namespace UnityEngine
     public static class GUILayout
     {
         public static void Label(string text) { }
-        public static bool Button(string text) => false;
+        /// <summary>True when the host clicked this button (Host.ClickGui) since the last frame.</summary>
+        public static bool Button(string text)
+        {
+            bool clicked = Host.GuiClick == text;
+            if (clicked) Host.GuiClick = null;
+            return clicked;
+        }
         public static void BeginHorizontal() { }
         public static void EndHorizontal() { }
     }

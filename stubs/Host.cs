@@ -34,7 +34,7 @@ namespace UnityEngine
             Social.Reset(); Everyplay.Reset(); Advertisements.Advertisement.Reset();
             SceneManager.active = new Scene { name = "", buildIndex = -1 }; SceneManager.pending = null;
             LoadedScenes.Clear(); Log.Clear(); Errors.Clear(); Records.Clear();
-            SceneBuilder = null;
+            SceneBuilder = null; GuiClick = null;
         }
 
         /// <summary>Builds objects as a scene holds them: Awake and OnEnable run after build returns.</summary>
@@ -97,6 +97,8 @@ namespace UnityEngine
         public static void SetKey(KeyCode key, bool down) { if (down) Input.keys.Add(key); else Input.keys.Remove(key); }
         public static void SetMouse(int button, bool down, Vector3 position) { Input.mouse[button] = down; Input.mousePosition = position; }
         public static void SetTouches(params Touch[] touches) => Input.touchList = touches;
+        /// <summary>An immediate-mode GUI button clicked this frame, by its label.</summary>
+        public static string GuiClick;
         /// <summary>Presses or releases an on-screen CrossPlatformInput button.</summary>
         public static void SetButton(string name, bool down) => UnityStandardAssets.CrossPlatformInput.CrossPlatformInputManager.Set(name, down);
         /// <summary>A click on a UI button: its onClick listeners run if it is active and interactable.</summary>

@@ -1,0 +1,86 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class DrawingTests : World
+{
+    [Fact]
+    public void Dragging_the_mouse_draws_planks_that_cost_paint_until_it_runs_out()
+    {
+        Liness pen = null;
+        PlayerScript2 paint = null;
+        mikkihiiri pointer = null;
+        Host.Build(() =>
+        {
+            Scene.Add<Camera>("cam", null, "MainCamera", new Vector3(0, 0, -10));
+            pen = Scene.Fill(Scene.Add<Liness>("pen"));
+            pen.hiiriohjaus = true;
+            paint = Scene.Fill(Scene.Add<PlayerScript2>("paint"));
+            paint.Liness = pen;
+            paint.Liness2 = Scene.Fill(Scene.Add<Liness2>("pen2"));
+            paint.maxHealth = 2000;
+            pointer = Scene.Fill(Scene.Add<mikkihiiri>("pointer"));
+            pointer.gameObject.AddComponent<SpriteRenderer>();
+            Scene.Fill(Scene.Add<paintinalarajahaly>("warning")).anim = Scene.Add<Animation>("anim");
+        });
+        Host.Frame();
+        float full = paint.currentHealth;
+        for (int i = 0; i < 5; i++)
+        {
+            Host.SetMouse(0, true, new Vector3(960 + i * 100, 540, 0));
+            Host.Frame();
+        }
+        Host.SetMouse(0, false, new Vector3(1400, 540, 0));
+        Host.Frame();
+        var lines = Object.FindObjectsOfType<LineRenderer>();
+        Assert.Equal(4, lines.Length);
+        Assert.All(lines, l => Assert.NotNull(l.GetComponent<viivavari>()));
+        var planks = Object.FindObjectsOfType<poistinvittu>();
+        Assert.Equal(4, planks.Length);
+        Assert.All(planks, p => Assert.NotNull(p.GetComponent<Killer>()));
+        Assert.True(paint.currentHealth < full);
+        Assert.True(pointer.transform.position.x > 0);
+        Assert.DoesNotContain("Animation.Play BensaNytkyttaja", Host.Records);
+
+        paint.currentHealth = 0;
+        Host.Frame();
+        Assert.Contains("Animation.Play BensaNytkyttaja", Host.Records);
+        for (int i = 0; i < 3; i++)
+        {
+            Host.SetMouse(0, true, new Vector3(500 + i * 100, 300, 0));
+            Host.Frame();
+        }
+        Assert.Equal(4, Object.FindObjectsOfType<LineRenderer>().Length);
+    }
+
+    [Fact]
+    public void A_rainbow_is_spawned_where_the_second_finger_lands()
+    {
+        var rainbow = Built(() =>
+        {
+            Scene.Add<Camera>("cam", null, "MainCamera", new Vector3(0, 0, -10));
+            return Scene.Fill(Scene.Add<Sateenkaaricontroller>("rainbows"));
+        });
+        rainbow.Sateenkaari.SetActive(true);
+        Host.SetTouches(new Touch { phase = TouchPhase.Stationary }, new Touch { fingerId = 1, position = new Vector2(1440, 540), phase = TouchPhase.Began });
+        Host.Frame();
+        var spawned = Object.FindObjectsOfType<Transform>().Single(t => t.name == "Sateenkaari(Clone)");
+        Assert.True(spawned.position.x > 0);
+    }
+
+    [Fact]
+    public void A_line_hitting_the_car_freezes_it_for_3_5_s()
+    {
+        CityLevel level = null;
+        Host.Build(() => level = CityLevel.Build());
+        Host.Frame();
+        var sensor = Object.FindObjectOfType<viivakinemaatti>().gameObject.AddComponent<BoxCollider>();
+        Host.Trigger("OnTriggerEnter", sensor, Scene.Add<BoxCollider>("plank"));
+        Host.Frame();
+        Assert.True(level.body.isKinematic);
+        Host.Run(3.4f);
+        Assert.True(level.body.isKinematic);
+        Host.Run(0.2f);
+        Assert.False(level.body.isKinematic);
+    }
+}
