@@ -23,6 +23,7 @@ namespace UnityEngine
         /// <summary>Empties the world: no objects, prefs, time, input or records.</summary>
         public static void Reset()
         {
+            foreach (var g in Runtime.objects) { g.destroyed = true; g.components.ForEach(c => c.destroyed = true); }
             Runtime.objects.Clear(); Runtime.invokes.Clear(); Runtime.coroutines.Clear(); Runtime.destroyQueue.Clear();
             PlayerPrefs.values.Clear();
             Time.time = Time.realtimeSinceStartup = Time.deltaTime = Time.unscaledDeltaTime = 0;
