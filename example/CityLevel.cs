@@ -1,5 +1,6 @@
 // The host's part for the City1-1 scene: the objects that scene holds, wired as the scene wires
 // them, and the physics engine's part (moving the car from its wheel torques, firing triggers).
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -113,12 +114,12 @@ public class CityLevel
             float torque = 0, brake = 0;
             foreach (var w in wheels) { torque -= w.motorTorque; brake += w.brakeTorque; w.isGrounded = true; }
             float speed = v.x + torque / 200f * dt;
-            speed = speed > 0 ? Mathf.Max(0, speed - brake / 2000f * dt) : Mathf.Min(0, speed + brake / 2000f * dt);
-            v = new Vector3(Mathf.Min(speed, 20), 0, 0);
+            speed = speed > 0 ? Math.Max(0, speed - brake / 2000f * dt) : Math.Min(0, speed + brake / 2000f * dt);
+            v = new Vector3(Math.Min(speed, 20), 0, 0);
             car.transform.position += v * dt;
         }
         body.velocity = v;
-        foreach (var w in wheels) w.rpm = v.x / (2 * Mathf.PI * w.radius) * 60;
+        foreach (var w in wheels) w.rpm = v.x / (2 * Mathf.PI * 0.5f) * 60;
         float after = car.transform.position.x;
         Cross(start, before, after);
         foreach (var c in coins) Cross(c.GetComponent<Collider>(), before, after);

@@ -39,7 +39,7 @@ public static class Scene
             object value = null;
             if (f.FieldType == typeof(GameObject)) { var g = Obj(f.Name, parent); g.SetActive(false); value = g; }
             else if (f.FieldType == typeof(AudioClip)) value = new AudioClip(f.Name);
-            else if (f.FieldType == typeof(Sprite)) value = Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero);
+            else if (f.FieldType == typeof(Sprite)) value = Sprite.Create(new Texture2D(1, 1, TextureFormat.RGBA32, false), new Rect(0, 0, 1, 1), Vector2.zero);
             else if (typeof(Component).IsAssignableFrom(f.FieldType) && (ns.StartsWith("UnityEngine") || ns == "TMPro"))
                 value = f.FieldType == typeof(Transform) ? Obj(f.Name, parent).transform
                     : f.FieldType == typeof(Button) ? Button(f.Name, () => { })

@@ -13,8 +13,8 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity, angularVelocity;
-        public bool isKinematic, useGravity = true;
-        public float mass = 1;
+        public bool isKinematic;
+        float mass = 1;
         public RigidbodyConstraints constraints;
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
@@ -36,14 +36,13 @@ namespace UnityEngine
         public PhysicMaterial material;
     }
     public class BoxCollider : Collider { public Vector3 size = Vector3.one, center; }
-    public class SphereCollider : Collider { public float radius = 0.5f; }
 
     public struct JointSpring { public float spring, damper, targetPosition; }
     public struct WheelFrictionCurve { public float extremumSlip, extremumValue, asymptoteSlip, asymptoteValue, stiffness; }
 
     public class WheelCollider : Collider
     {
-        public float motorTorque, brakeTorque, steerAngle, radius = 0.5f;
+        public float motorTorque, brakeTorque, steerAngle;
         /// <summary>Set by the host, as the physics engine would.</summary>
         public float rpm { get; set; }
         public bool isGrounded { get; set; }
@@ -68,10 +67,9 @@ namespace UnityEngine
         float playedAt = float.NegativeInfinity;
         public AudioClip clip;
         public float volume = 1, pitch = 1;
-        public bool mute, loop, playOnAwake = true;
-        public bool isPlaying => clip != null && (loop ? playedAt > float.NegativeInfinity : Time.time < playedAt + clip.length);
+        public bool mute;
+        public bool isPlaying => clip != null && Time.time < playedAt + clip.length;
         public void Play() { playedAt = Time.time; Host.Record("AudioSource.Play " + clip?.name); }
-        public void Stop() => playedAt = float.NegativeInfinity;
         public void PlayOneShot(AudioClip clip, float volumeScale = 1) => Host.Record("AudioSource.PlayOneShot " + clip?.name);
     }
     public class AudioListener : Behaviour { public static float volume { get; set; } = 1; }
@@ -81,9 +79,7 @@ namespace UnityEngine
     public enum PlayMode { StopSameLayer, StopAll }
     public class Animation : Behaviour
     {
-        public bool isPlaying { get; private set; }
-        public bool Play(string animation, PlayMode mode = PlayMode.StopSameLayer) { isPlaying = true; Host.Record("Animation.Play " + animation); return true; }
-        public void Stop() => isPlaying = false;
+        public bool Play(string animation, PlayMode mode = PlayMode.StopSameLayer) { Host.Record("Animation.Play " + animation); return true; }
     }
 
     public class Shader : Object { }
@@ -99,16 +95,12 @@ namespace UnityEngine
     public enum TextureWrapMode { Repeat, Clamp }
     public class Texture2D : Object
     {
-        public int width, height;
         public TextureWrapMode wrapMode;
-        public Texture2D(int width, int height, TextureFormat textureFormat = TextureFormat.RGBA32, bool mipChain = true) { this.width = width; this.height = height; }
+        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) { }
     }
     public class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
-        public Rect rect { get; private set; }
-        public Vector2 pivot { get; private set; }
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, rect = rect, pivot = pivot };
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite();
     }
 
     public class Mesh : Object { }
@@ -140,8 +132,8 @@ namespace UnityEngine
     public class LineRenderer : Renderer
     {
         public bool useWorldSpace = true;
-        public float startWidth, endWidth;
-        public Vector3[] positions = new Vector3[0];
+        float startWidth, endWidth;
+        Vector3[] positions = new Vector3[0];
         public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
         public void SetVertexCount(int count) => Array.Resize(ref positions, count);
         public void SetPosition(int index, Vector3 position) => positions[index] = position;

@@ -26,11 +26,11 @@ namespace UnityEngine
             foreach (var g in Runtime.objects) { g.destroyed = true; g.components.ForEach(c => c.destroyed = true); }
             Runtime.objects.Clear(); Runtime.invokes.Clear(); Runtime.coroutines.Clear(); Runtime.destroyQueue.Clear();
             PlayerPrefs.values.Clear();
-            Time.time = Time.realtimeSinceStartup = Time.deltaTime = Time.unscaledDeltaTime = 0;
+            Time.time = Time.realtimeSinceStartup = Time.deltaTime = 0;
             Time.timeScale = 1; Time.fixedDeltaTime = 0.02f; fixedClock = 0;
             Physics.gravity = new Vector3(0, -9.81f, 0);
             Input.keys.Clear(); Input.lastKeys.Clear(); Input.touchList = new Touch[0];
-            Array.Clear(Input.mouse, 0, 3); Array.Clear(Input.lastMouse, 0, 3);
+            Array.Clear(Input.mouse, 0, 3);
             UnityStandardAssets.CrossPlatformInput.CrossPlatformInputManager.Reset();
             Social.Reset(); Everyplay.Reset(); Advertisements.Advertisement.Reset();
             SceneManager.active = new Scene { name = "", buildIndex = -1 }; SceneManager.pending = null;
@@ -61,7 +61,6 @@ namespace UnityEngine
         /// invokes and coroutines, LateUpdate, OnGUI, destroys, then a pending scene load.</summary>
         public static void Frame(float dt = 0.02f)
         {
-            Time.unscaledDeltaTime = dt;
             Time.realtimeSinceStartup += dt;
             float scaled = dt * Time.timeScale;
             Runtime.Broadcast(null);
@@ -78,7 +77,6 @@ namespace UnityEngine
             Runtime.Broadcast("OnGUI");
             Runtime.RunDestroys();
             Input.lastKeys.Clear(); Input.lastKeys.UnionWith(Input.keys);
-            Array.Copy(Input.mouse, Input.lastMouse, 3);
             UnityStandardAssets.CrossPlatformInput.CrossPlatformInputManager.EndFrame();
             if (SceneManager.pending != null)
             {
@@ -102,10 +100,10 @@ namespace UnityEngine
         public static string GuiClick;
         /// <summary>Presses or releases an on-screen CrossPlatformInput button.</summary>
         public static void SetButton(string name, bool down) => UnityStandardAssets.CrossPlatformInput.CrossPlatformInputManager.Set(name, down);
-        /// <summary>A click on a UI button: its onClick listeners run if it is active and interactable.</summary>
+        /// <summary>A click on a UI button: its onClick listeners run if it is shown.</summary>
         public static void Click(UI.Button button)
         {
-            if (button.isActiveAndEnabled && button.interactable) button.onClick.Invoke();
+            if (button.enabled && button.gameObject.activeInHierarchy) button.onClick.Invoke();
         }
 
         /// <summary>What the physics engine sends when two colliders start or stop touching: the

@@ -10,7 +10,6 @@ namespace UnityEngine
     {
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
-        public static float unscaledDeltaTime { get; internal set; }
         public static float realtimeSinceStartup { get; internal set; }
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float timeScale { get; set; } = 1;
@@ -31,17 +30,13 @@ namespace UnityEngine
     public static class Input
     {
         internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), lastKeys = new HashSet<KeyCode>();
-        internal static readonly bool[] mouse = new bool[3], lastMouse = new bool[3];
+        internal static readonly bool[] mouse = new bool[3];
         internal static Touch[] touchList = new Touch[0];
         public static Vector3 mousePosition { get; internal set; }
         public static bool GetKey(KeyCode key) => keys.Contains(key);
-        public static bool GetKeyDown(KeyCode key) => keys.Contains(key) && !lastKeys.Contains(key);
         public static bool GetKeyUp(KeyCode key) => !keys.Contains(key) && lastKeys.Contains(key);
         public static bool GetMouseButton(int button) => mouse[button];
-        public static bool GetMouseButtonDown(int button) => mouse[button] && !lastMouse[button];
-        public static bool GetMouseButtonUp(int button) => !mouse[button] && lastMouse[button];
         public static int touchCount => touchList.Length;
-        public static Touch[] touches => touchList.ToArray();
         public static Touch GetTouch(int index) => touchList[index];
         public static float GetAxis(string axisName) => axisName == "Horizontal"
             ? (GetKey(KeyCode.RightArrow) ? 1 : 0) - (GetKey(KeyCode.LeftArrow) ? 1 : 0)
@@ -62,7 +57,6 @@ namespace UnityEngine
         public static void LoadLevel(string name) => SceneManagement.SceneManager.LoadScene(name);
         public static void LoadLevel(int index) => SceneManagement.SceneManager.LoadScene(index);
         public static void OpenURL(string url) => Host.Record("Application.OpenURL " + url);
-        public static void Quit() => Host.Record("Application.Quit");
     }
 
     public static class PlayerPrefs
@@ -75,7 +69,6 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) => values[key] = value;
         public static void SetString(string key, string value) => values[key] = value;
         public static bool HasKey(string key) => values.ContainsKey(key);
-        public static void DeleteKey(string key) => values.Remove(key);
         public static void DeleteAll() => values.Clear();
         public static void Save() { }
     }

@@ -29,7 +29,7 @@ namespace UnityEngine.UI
         public Sprite sprite;
         public float fillAmount = 1;
     }
-    public class Selectable : MonoBehaviour { public bool interactable = true; }
+    public class Selectable : MonoBehaviour { }
     public class Button : Selectable { public Events.UnityEvent onClick = new Events.UnityEvent(); }
     public class Toggle : Selectable { public bool isOn; }
     public class InputField : Selectable { public string text = ""; }

@@ -32,10 +32,10 @@ public class DrawingTests : World
         }
         Host.SetMouse(0, false, new Vector3(1400, 540, 0));
         Host.Frame();
-        var lines = Object.FindObjectsOfType<LineRenderer>();
+        var lines = All<LineRenderer>();
         Assert.Equal(4, lines.Length);
         Assert.All(lines, l => Assert.NotNull(l.GetComponent<viivavari>()));
-        var planks = Object.FindObjectsOfType<poistinvittu>();
+        var planks = All<poistinvittu>();
         Assert.Equal(4, planks.Length);
         Assert.All(planks, p => Assert.NotNull(p.GetComponent<Killer>()));
         Assert.True(paint.currentHealth < full);
@@ -50,7 +50,7 @@ public class DrawingTests : World
             Host.SetMouse(0, true, new Vector3(500 + i * 100, 300, 0));
             Host.Frame();
         }
-        Assert.Equal(4, Object.FindObjectsOfType<LineRenderer>().Length);
+        Assert.Equal(4, All<LineRenderer>().Length);
     }
 
     [Fact]
@@ -64,7 +64,7 @@ public class DrawingTests : World
         rainbow.Sateenkaari.SetActive(true);
         Host.SetTouches(new Touch { phase = TouchPhase.Stationary }, new Touch { fingerId = 1, position = new Vector2(1440, 540), phase = TouchPhase.Began });
         Host.Frame();
-        var spawned = Object.FindObjectsOfType<Transform>().Single(t => t.name == "Sateenkaari(Clone)");
+        var spawned = All<Transform>().Single(t => t.name == "Sateenkaari(Clone)");
         Assert.True(spawned.position.x > 0);
     }
 

@@ -216,7 +216,7 @@ public class LevelTests : World
             var m = Scene.Fill(Scene.Add<Meter>("meter"));
             return m;
         });
-        var player = GameObject.FindWithTag("Player");
+        var player = GameObject.FindGameObjectWithTag("Player");
         Host.Frame();
         player.transform.position = new Vector3(250, 0, 0);
         Host.Frame();

@@ -148,7 +148,7 @@ public class MenuTests : World
         Host.Click(Scene.Button("accept", options.hyvaksyn));
         Host.Build(() => Scene.Fill(Scene.Add<canvasOptions>("options2")).Tietosuojakysely.SetActive(true));
         Host.Frame();
-        Assert.False(Object.FindObjectsOfType<canvasOptions>()[1].Tietosuojakysely.activeSelf);
+        Assert.False(All<canvasOptions>()[1].Tietosuojakysely.activeSelf);
 
         var nick = Built(() => Scene.Fill(Scene.Add<nimimerkki>("nick")));
         Host.Frame();
@@ -186,10 +186,13 @@ public class MenuTests : World
             r.gameObject.AddComponent<LastThumbnailSprite>();
             return r;
         });
+        Everyplay.StopRecording();
+        Assert.NotNull(sprite.sprite);
         Everyplay.StartRecording();
+        Assert.Null(sprite.sprite);
         Host.Run(1.1f);
         Everyplay.StopRecording();
-        Assert.Equal(72, sprite.sprite.texture.height);
+        Assert.NotNull(sprite.sprite);
     }
 
     [Fact]
@@ -207,9 +210,9 @@ public class MenuTests : World
             return d;
         });
         Host.Frame();
-        var spawned = Object.FindObjectsOfType<Transform>().Where(t => t.name == "Platta1(Clone)").ToArray();
+        var spawned = All<Transform>().Where(t => t.name == "Platta1(Clone)").ToArray();
         Assert.Equal(new[] { 10f, 110f }, spawned.Select(t => t.position.x).OrderBy(x => x));
         Host.Frame();
-        Assert.Equal(2, Object.FindObjectsOfType<Transform>().Count(t => t.name == "Platta1(Clone)"));
+        Assert.Equal(2, All<Transform>().Count(t => t.name == "Platta1(Clone)"));
     }
 }

@@ -258,7 +258,7 @@ public class MainMenuTests : World
     {
         Built(() => Scene.Add<Benchmark03>("bench")).NumberOfNPC = 3;
         Host.Frame();
-        Assert.Equal(3, UnityEngine.Object.FindObjectsOfType<TextMeshPro>().Count(t => t.text == "@"));
+        Assert.Equal(3, All<TextMeshPro>().Count(t => t.text == "@"));
 
         Scene.Add<DemoSceneSwitcher>("switch").sceneToLoad = "Demo2";
         Host.SetKey(KeyCode.Space, true);

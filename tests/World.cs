@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -8,6 +9,9 @@ public abstract class World : IDisposable
     protected World() => Host.Reset();
 
     public void Dispose() => Assert.Empty(Host.Errors);
+
+    /// <summary>Every active T in the scene.</summary>
+    protected static T[] All<T>() => UnityEngine.Object.FindObjectsOfType(typeof(T)).Cast<T>().ToArray();
 
     /// <summary>Builds objects as a scene holds them; their Awake/OnEnable run afterwards.</summary>
     protected static T Built<T>(Func<T> build)
