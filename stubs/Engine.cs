@@ -299,19 +299,16 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a message by name whatever its access; a script's exception is logged.</summary>
-        internal static object Call(MonoBehaviour target, string name, object arg = null)
+        internal static void Call(MonoBehaviour target, string name, object arg = null)
         {
             var m = Find(target.GetType(), name);
-            if (m == null || target.destroyed) return null;
+            if (m == null || target.destroyed) return;
             try
             {
-                var result = m.Invoke(target, m.GetParameters().Length == 1 ? new[] { arg } : null);
-                if (result is IEnumerator e && (name == "Start" || name == "OnTriggerEnter" || name == "OnTriggerExit")) target.StartCoroutine(e);
-                return result;
+                m.Invoke(target, m.GetParameters().Length == 1 ? new[] { arg } : null);
             }
             catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException); }
             catch (ArgumentException ex) { Debug.LogException(ex); }
-            return null;
         }
 
         internal static void Wake(MonoBehaviour m)
