@@ -20,7 +20,6 @@ namespace UnityEngine
         public static implicit operator bool(Object o) => !IsNull(o);
         public override bool Equals(object o) => o is Object u ? this == u : IsNull(this) && o is null;
         public override int GetHashCode() => base.GetHashCode();
-        public override string ToString() => name + " (" + GetType().Name + ")";
 
         public static void Destroy(Object obj, float t = 0) { if (!IsNull(obj)) Runtime.destroyQueue.Add((obj, Time.time + t)); }
         public static void DontDestroyOnLoad(Object obj)
@@ -47,7 +46,6 @@ namespace UnityEngine
         internal Object ShallowCopy() => (Object)MemberwiseClone();
     }
 
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
     public enum Space { World, Self }
 
     public sealed class GameObject : Object
@@ -69,7 +67,6 @@ namespace UnityEngine
             foreach (var t in components.Where(t => t != typeof(RectTransform))) AddComponent(t);
         }
 
-        public GameObject gameObject => this;
         public bool activeSelf => active;
         public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
@@ -126,7 +123,7 @@ namespace UnityEngine
         public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
         public static GameObject[] FindGameObjectsWithTag(string tag) => Runtime.objects.Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
 
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        public void SendMessage(string methodName, object value = null)
         {
             if (!activeInHierarchy) return;
             foreach (var m in components.OfType<MonoBehaviour>().ToArray()) Runtime.Call(m, methodName, value);

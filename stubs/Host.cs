@@ -14,7 +14,6 @@ namespace UnityEngine
         /// <summary>Builds a scene's objects when it is loaded; its fields are wired before Awake.</summary>
         public static Action<string> SceneBuilder;
         public static readonly List<string> LoadedScenes = new List<string>();
-        public static readonly List<string> Log = new List<string>();
         public static readonly List<Exception> Errors = new List<Exception>();
         /// <summary>What the stand-in services were asked to do (ads shown, scores reported, sounds played...).</summary>
         public static readonly List<string> Records = new List<string>();
@@ -34,7 +33,7 @@ namespace UnityEngine
             UnityStandardAssets.CrossPlatformInput.CrossPlatformInputManager.Reset();
             Social.Reset(); Everyplay.Reset(); Advertisements.Advertisement.Reset();
             SceneManager.active = new Scene { name = "", buildIndex = -1 }; SceneManager.pending = null;
-            LoadedScenes.Clear(); Log.Clear(); Errors.Clear(); Records.Clear();
+            LoadedScenes.Clear(); Errors.Clear(); Records.Clear();
             SceneBuilder = null; GuiClick = null;
         }
 

@@ -75,7 +75,7 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) => Host.Log.Add(message?.ToString() ?? "Null");
+        public static void Log(object message) { }
         public static void LogException(Exception exception) => Host.Errors.Add(exception);
     }
 

@@ -10,43 +10,36 @@ using Xunit;
 
 public class MainMenuTests : World
 {
-    MainCamScene1 MainMenu()
+    /// <summary>Opens the main menu, clicks one of its buttons and returns the scene then active.</summary>
+    static string ClickInMainMenu(System.Func<MainCamScene1, System.Action> button)
     {
-        return Built(() =>
+        var menu = Built(() =>
         {
             var cam = Scene.Add<Camera>("Main Camera", null, "MainCamera");
             cam.gameObject.AddComponent<AudioSource>();
             cam.gameObject.AddComponent<UI_audio>().painallus = new AudioClip("klik");
             return Scene.Fill(Scene.Add<MainCamScene1>("menu"));
         });
+        Host.Frame();
+        Host.Click(Scene.Button("button", button(menu)));
+        Host.Frame();
+        return SceneManager.GetActiveScene().name;
     }
 
     [Fact]
     public void Main_menu_opens_the_chosen_world_and_a_level_only_with_an_owned_car()
     {
         PlayerPrefs.SetInt("selected_lvl", 3);
-        var menu = MainMenu();
-        Host.Frame();
-        Host.Click(Scene.Button("play", menu.OpenSubLVL));
-        Host.Frame();
-        Assert.Equal("levelvalinta_night", SceneManager.GetActiveScene().name);
+        Assert.Equal("levelvalinta_night", ClickInMainMenu(m => m.OpenSubLVL));
 
         PlayerPrefs.SetInt("selected_lvl", 2);
         PlayerPrefs.SetInt("selected_sublvl", 3);
         PlayerPrefs.SetInt("selected_car", 2);
-        menu = MainMenu();
-        Host.Frame();
-        Host.Click(Scene.Button("go", menu.OpenSceneButton));
-        Host.Frame();
-        Assert.Equal("levelvalinta_night", SceneManager.GetActiveScene().name);
+        Assert.Equal("levelvalinta_night", ClickInMainMenu(m => m.OpenSceneButton));
         Assert.DoesNotContain("AudioSource.PlayOneShot klik", Host.Records);
 
         PlayerPrefs.SetInt("car2", 1);
-        menu = MainMenu();
-        Host.Frame();
-        Host.Click(Scene.Button("go", menu.OpenSceneButton));
-        Host.Frame();
-        Assert.Equal("City1-1", SceneManager.GetActiveScene().name);
+        Assert.Equal("City1-1", ClickInMainMenu(m => m.OpenSceneButton));
         Assert.Contains("AudioSource.PlayOneShot klik", Host.Records);
 
         Host.Click(Scene.Button("cars", Scene.Add<MainCamScene2>("menu2").OpenScene1Button));
