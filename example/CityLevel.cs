@@ -114,7 +114,7 @@ public class CityLevel
             float torque = 0, brake = 0;
             foreach (var w in wheels) { torque -= w.motorTorque; brake += w.brakeTorque; w.isGrounded = true; }
             float speed = v.x + torque / 200f * dt;
-            speed = speed > 0 ? Math.Max(0, speed - brake / 2000f * dt) : Math.Min(0, speed + brake / 2000f * dt);
+            speed = speed > 0 ? Math.Max(0, speed - brake / 200f * dt) : Math.Min(0, speed + brake / 200f * dt);
             v = new Vector3(Math.Min(speed, 20), 0, 0);
             car.transform.position += v * dt;
         }

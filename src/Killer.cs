@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Marker added to drawn planks; other scripts only look for it.
+/// Empty marker that Liness and Liness2 add to a drawn line and its collider object.
 /// </summary>
 public class Killer : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Marker added to drawn lines; other scripts only look for it.
+/// Empty marker that Liness and Liness2 add to a drawn line.
 /// </summary>
 public class viivavari : MonoBehaviour
 {

@@ -64,13 +64,17 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        float playedAt = float.NegativeInfinity;
+        float playedAt = float.NegativeInfinity, oneShotEnd = float.NegativeInfinity;
         public AudioClip clip;
         public float volume = 1, pitch = 1;
         public bool mute;
-        public bool isPlaying => clip != null && Time.time < playedAt + clip.length;
+        public bool isPlaying => clip != null && Time.time < playedAt + clip.length || Time.time < oneShotEnd;
         public void Play() { playedAt = Time.time; Host.Record("AudioSource.Play " + clip?.name); }
-        public void PlayOneShot(AudioClip clip, float volumeScale = 1) => Host.Record("AudioSource.PlayOneShot " + clip?.name);
+        public void PlayOneShot(AudioClip clip, float volumeScale = 1)
+        {
+            if (clip != null) oneShotEnd = Math.Max(oneShotEnd, Time.time + clip.length);
+            Host.Record("AudioSource.PlayOneShot " + clip?.name);
+        }
     }
     public class AudioListener : Behaviour { public static float volume { get; set; } = 1; }
     public class AudioDistortionFilter : Behaviour { public float distortionLevel = 0.5f; }

@@ -89,6 +89,7 @@ namespace UnityEngine
         {
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
+            if (c is TextMesh && GetComponent<Renderer>() == null) AddComponent<MeshRenderer>(); // TextMesh requires a MeshRenderer
             components.Add(c);
             if (c is MonoBehaviour m && activeInHierarchy) Runtime.Wake(m);
             return c;

@@ -51,6 +51,11 @@ public class DrawingTests : World
             Host.Frame();
         }
         Assert.Equal(4, All<LineRenderer>().Length);
+        Assert.Single(Host.Records, r => r == "AudioSource.PlayOneShot haly");
+        Host.Run(1);
+        paint.currentHealth = 0;
+        Host.Frame();
+        Assert.Equal(2, Host.Records.Count(r => r == "AudioSource.PlayOneShot haly"));
     }
 
     [Fact]

@@ -45,10 +45,12 @@ public class DrivingTests : World
         Assert.True(level.body.velocity.x > 1);
         Assert.StartsWith("Nopeus", level.car.Vittu.text);
         Assert.NotEqual(0, gauge.neula.localEulerAngles.z);
+        float moving = level.body.velocity.x;
         Host.SetButton("Jump", false);
         Host.SetButton("Brake", true);
         Drive(0.2f);
         Assert.Equal(3000, level.wheels[0].brakeTorque);
+        Assert.True(level.body.velocity.x < moving);
 
         Host.SetButton("Jouset", true);
         Host.Frame();

@@ -252,6 +252,14 @@ public class MainMenuTests : World
         Built(() => Scene.Add<Benchmark03>("bench")).NumberOfNPC = 3;
         Host.Frame();
         Assert.Equal(3, All<TextMeshPro>().Count(t => t.text == "@"));
+        var font = new Font { material = new Material((Shader)null) };
+        var legacy = Built(() => Scene.Add<Benchmark03>("legacy"));
+        legacy.SpawnType = 1;
+        legacy.TheFont = font;
+        Host.Frame();
+        var texts = All<TextMesh>();
+        Assert.Equal(12, texts.Length);
+        Assert.All(texts, t => Assert.True(t.text == "@" && t.fontSize == 96 && t.font == font && t.GetComponent<Renderer>().sharedMaterial == font.material));
 
         Scene.Add<DemoSceneSwitcher>("switch").sceneToLoad = "Demo2";
         Host.SetKey(KeyCode.Space, true);
