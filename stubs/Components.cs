@@ -68,7 +68,7 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1, pitch = 1;
         public bool mute;
-        public bool isPlaying => clip != null && Time.time < playedAt + clip.length || Time.time < oneShotEnd;
+        public bool isPlaying => (clip != null && Time.time < playedAt + clip.length) || Time.time < oneShotEnd;
         public void Play() { playedAt = Time.time; Host.Record("AudioSource.Play " + clip?.name); }
         public void PlayOneShot(AudioClip clip, float volumeScale = 1)
         {

@@ -89,7 +89,8 @@ namespace UnityEngine
         {
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
-            if (c is TextMesh && GetComponent<Renderer>() == null) AddComponent<MeshRenderer>(); // TextMesh requires a MeshRenderer
+            // A TextMesh requires a MeshRenderer, which Unity adds with it.
+            if (c is TextMesh && GetComponent<Renderer>() == null) AddComponent<MeshRenderer>();
             components.Add(c);
             if (c is MonoBehaviour m && activeInHierarchy) Runtime.Wake(m);
             return c;
