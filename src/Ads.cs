@@ -15,10 +15,9 @@ public class Ads : MonoBehaviour
             if(Advertisement.IsReady())
         {
             Advertisement.Show();
-            
-        }
-            // The 1000 points are added whether or not an ad was ready.
+            // The 1000 points are added only when an ad was ready and shown.
             scoreManager.score += 1000;
+        }
     }
     public void pelkka_ShowAd(){
         Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", true);

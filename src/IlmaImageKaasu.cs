@@ -158,14 +158,14 @@ public class IlmaImageKaasu : MonoBehaviour
 
 
 
-            // Alpha rises by haivytysnopeus × fixedDeltaTime per frame until it passes 0.5, e.g.
-            // 0.02 per frame at 1 and 0.02.
+            // Alpha rises by haivytysnopeus × deltaTime per frame until it passes 0.5, e.g.
+            // in about 0.5 s at 1.
             if (color.a <= 0.5f && venattu)
             {
 
                 floatti = color.a;
 
-                color.a = color.a + haivytysnopeus * Time.fixedDeltaTime;
+                color.a = color.a + haivytysnopeus * Time.deltaTime;
                 color.r = reset.r;
                 color.b = reset.b;
                 color.g = reset.g;

@@ -31,6 +31,15 @@ public class LastThumbnailSprite : MonoBehaviour
         Everyplay.RecordingStopped += RecordingStopped;
     }
 
+    // The Everyplay events are static, so the handlers are removed when this object goes (a scene
+    // change), or later recordings would still call them.
+    private void OnDestroy()
+    {
+        Everyplay.ThumbnailTextureReady -= ThumbnailTextureReady;
+        Everyplay.RecordingStarted -= RecordingStarted;
+        Everyplay.RecordingStopped -= RecordingStopped;
+    }
+
     private void RecordingStarted()
     {
         // The old sprite is cleared so a stale thumbnail is not shown during a new recording.
@@ -60,7 +69,11 @@ public class LastThumbnailSprite : MonoBehaviour
     private void UpdateSprite()
     {
         // The rect covers the whole texture. Vector2.zero puts the pivot at the bottom-left
-        // corner.
+        // corner. The previous recording's sprite is destroyed first, so they don't pile up.
+        if (myThumbnailSprite != null)
+        {
+            Destroy(myThumbnailSprite);
+        }
         myThumbnailSprite = Sprite.Create(myThumbnailTexture, new Rect(0, 0, thumbnailWidth, thumbnailHeight), Vector2.zero);
         mySpriteRenderer.sprite = myThumbnailSprite;
     }

@@ -21,7 +21,7 @@ public class Liness : MonoBehaviour {
 	private int canvasIndex = 0;
 	private int colliderKeeperIndex = 1;
 	private float lineSizeLarge = 0.4f;
-	private float lineSizeSmall;
+	private float lineSizeSmall = 0.1f;
 	public bool Piirto;
 	public GameObject particle;
 
@@ -140,7 +140,6 @@ public class Liness : MonoBehaviour {
 				// a camera sitting at negative z.
 				curr = Camera.main.ScreenToWorldPoint (new Vector3 (Input.mousePosition.x, Input.mousePosition.y, (Camera.main.transform.position.z * -1)));
 
-				curr = transform.InverseTransformPoint (curr);
 				miau = Camera.main.WorldToScreenPoint (curr);
 				if (!Bensaloppu) {
 					kosketus = true;
@@ -165,8 +164,7 @@ public class Liness : MonoBehaviour {
 					Piirto = false;
 				}
 
-				// A second InverseTransformPoint is applied on the mouse path only. It matches the
-				// first one only while this transform is the identity.
+				// As on the touch path, the point is kept in this object's local space from here on.
 				curr = transform.InverseTransformPoint (curr);
 				if (last.z != -100) {
 					createLine (last, curr, lineSizeLarge, lineColorLarge);
@@ -258,7 +256,7 @@ public class Liness : MonoBehaviour {
 			GameObject lineObject = new GameObject ("canvas" + canvasIndex);
 			viivavari liineri = lineObject.AddComponent<viivavari> ();
 			float alfaValue = Time.time * 0.2f;
-			lineObject.transform.parent = transform;
+			lineObject.transform.SetParent (transform, false);
 			lineObject.transform.rotation = transform.rotation;
 			LineRenderer lineRend = lineObject.AddComponent<LineRenderer> ();
 			lineRend.material = new Material (shader);
@@ -279,12 +277,12 @@ public class Liness : MonoBehaviour {
 			MeshFilter mf = colliderKeeper.AddComponent<MeshFilter> ();
 			BoxCollider boxCollider = colliderKeeper.AddComponent<BoxCollider> ();
 			// The collider sits at the segment midpoint and faces end, so its local z runs along
-			// the stroke.
-			colliderKeeper.transform.position = Vector3.Lerp (start, end, 0.5f);
+			// the stroke. It has no parent, so the local points are turned into world ones.
+			colliderKeeper.transform.position = transform.TransformPoint (Vector3.Lerp (start, end, 0.5f));
 
 			Rigidbody rb = colliderKeeper.AddComponent<Rigidbody> ();
 			rb.isKinematic = true;
-			colliderKeeper.transform.LookAt (end);
+			colliderKeeper.transform.LookAt (transform.TransformPoint (end));
 
 			meshRend.material = new Material (shader2);
 
@@ -315,7 +313,7 @@ public class Liness : MonoBehaviour {
 
 
 			// The position is set again after the scale change. The value is the same midpoint.
-			colliderKeeper.transform.position = Vector3.Lerp (start, end, 0.5f);
+			colliderKeeper.transform.position = transform.TransformPoint (Vector3.Lerp (start, end, 0.5f));
 				
 
 

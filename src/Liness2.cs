@@ -16,7 +16,7 @@ public class Liness2 : MonoBehaviour {
 	private int canvasIndex = 0;
 	private int colliderKeeperIndex = 1;
 	private float lineSizeLarge = 0.4f;
-	private float lineSizeSmall;
+	private float lineSizeSmall = 0.1f;
 	public bool Piirto;
 	public GameObject particle;
 
@@ -169,7 +169,7 @@ public class Liness2 : MonoBehaviour {
 		viivavari liineri = lineObject.AddComponent<viivavari> ();
 			float alfaValue = Time.time * 0.2f;
 
-			lineObject.transform.parent = transform;
+			lineObject.transform.SetParent(transform, false);
 		lineObject.transform.rotation = transform.rotation;
 		LineRenderer lineRend = lineObject.AddComponent<LineRenderer>();
 		lineRend.material = new Material(shader);
@@ -190,14 +190,14 @@ public class Liness2 : MonoBehaviour {
 			MeshRenderer meshRend = colliderKeeper.AddComponent<MeshRenderer> ();
 			MeshFilter mf = colliderKeeper.AddComponent<MeshFilter>();
 			BoxCollider boxCollider = colliderKeeper.AddComponent<BoxCollider>();
-		colliderKeeper.transform.position = Vector3.Lerp(start, end, 0.5f);
+		colliderKeeper.transform.position = transform.TransformPoint(Vector3.Lerp(start, end, 0.5f));
 
 
 
 
 		Rigidbody rb = colliderKeeper.AddComponent<Rigidbody>();
 		rb.isKinematic = true;
-		colliderKeeper.transform.LookAt(end);
+		colliderKeeper.transform.LookAt(transform.TransformPoint(end));
 
 		meshRend.material = new Material (shader2);
 

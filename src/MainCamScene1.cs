@@ -65,7 +65,8 @@ public class MainCamScene1 : MonoBehaviour
             if (Input.GetTouch(0).phase == TouchPhase.Ended)//player released the screen
             {
                 // Invoke looks the method up by its name string, so renaming swaippi stops the
-                // timer without a compile error.
+                // timer without a compile error. An earlier release's timer is cancelled first.
+                CancelInvoke("swaippi");
                 Invoke("swaippi", 0.75f);
                 lopetettu = true;
                 nappitoimii = false;
@@ -122,8 +123,10 @@ public class MainCamScene1 : MonoBehaviour
 
     public void OpenSubLVL()
     {
-        // Saving 1 keeps the cup circle hidden on later visits, because Start reads this key.
+        // Saving 1 keeps the cup circle hidden on later visits, because Start reads this key; the
+        // field keeps Update from showing it again on this one.
         PlayerPrefs.SetInt("cupcircle", 1);
+        cupcircle = 1;
         CupCircle.SetActive(false);
         lvl = PlayerPrefs.GetInt("selected_lvl");
         sublvl = PlayerPrefs.GetInt("selected_sublvl");
@@ -162,6 +165,7 @@ public class MainCamScene1 : MonoBehaviour
         if (nappitoimii == true)
         {
             PlayerPrefs.SetInt("cupcircle", 1);
+            cupcircle = 1;
             CupCircle.SetActive(false);
             soittoo = true;
             lvl = PlayerPrefs.GetInt("selected_lvl");

@@ -108,7 +108,7 @@ public class Meter : MonoBehaviour
             print("bonus1");
 
             lvlteksti = "LEVEL 1 COMPLETE";
-            bonusteksti = "LEVEL BONUS!! \n +1000";
+            bonusteksti = "LEVEL BONUS!! \n +500";
             // This block adds 500 to the score.
             this.ScoreManager.score += 500;
             lvltexty.text = lvlteksti;
@@ -473,10 +473,10 @@ public class Meter : MonoBehaviour
 
         if (metrimaara >= 5000 && lvl == 18)
         {
-            // lvl stays at 18 and next is not changed here, so the display keeps showing 5000 as
-            // the goal.
-            lvl = 18;
-            PlayerPrefs.SetInt("lvl", 18);
+            // lvl moves past 18, so this block runs once; next is not changed here, so the display
+            // keeps showing 5000 as the goal.
+            lvl = 19;
+            PlayerPrefs.SetInt("lvl", 19);
             print("bonus18");
 
             lvlteksti = "GONGRATULATIONS! YOU BEAT THE GAME (BETA)";

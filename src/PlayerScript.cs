@@ -44,6 +44,11 @@ public class PlayerScript : MonoBehaviour
         {
             currentHealth = 300;
         }
+        // A Bullet can take more than is left; the tank bottoms out at 0, as the paint does.
+        if (currentHealth < 0)
+        {
+            currentHealth = 0;
+        }
 
         HandleMovement();
         HandleHealthbar();

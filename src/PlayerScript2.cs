@@ -218,9 +218,8 @@ public class PlayerScript2 : MonoBehaviour
 
         if (other.transform.tag == "Healt" && onCD == false && currentHealth < maxHealth)
         {
-            // The check comes before the add, so one contact step can push the supply up to 10
-            // past maxHealth.
-            currentHealth = currentHealth + 10f;
+            // The check comes before the add, so the add stops at maxHealth.
+            currentHealth = Mathf.Min(currentHealth + 10f, maxHealth);
         }
     }
 

@@ -101,6 +101,8 @@ public class SimpleCarController : MonoBehaviour
     public void superjarrutuspois ()
     {
         superjarrutus = false;
+        // A clear still queued from this hard brake must not end the next one early.
+        CancelInvoke("superjarrutuspois");
     }
     
     //GRAFIIKAT
@@ -376,8 +378,9 @@ void pakkofalse ()
 
     /// <summary>
     /// Only corrects when pitch and yaw are in range, with yaw between 190 and 353, e.g. 300 gets
-    /// reset to 270. Euler x is reported as 0..360, so the -85 check always passes. The lights are
-    /// switched to match the gravity side whether or not a correction is made.
+    /// reset to 270. Euler x is reported as 0..360, so it is read as a signed angle for the -85..80
+    /// pitch range. The lights are switched to match the gravity side whether or not a correction
+    /// is made.
     /// </summary>
     void RotaatioKorjaus()
     {
@@ -389,9 +392,9 @@ void pakkofalse ()
             valotYlapuoli.SetActive(true);
             valotAlapuoli.SetActive(false);
 
-            if (transform.eulerAngles.x > -85)
+            if (Mathf.DeltaAngle(0, transform.eulerAngles.x) > -85)
             {
-                if (transform.eulerAngles.x < 80)
+                if (Mathf.DeltaAngle(0, transform.eulerAngles.x) < 80)
 
                 {
                     if (transform.eulerAngles.y > 190)
@@ -414,9 +417,9 @@ void pakkofalse ()
             zzz.y = 270;
             zzz.z = 180;
             
-            if (transform.eulerAngles.x > -85)
+            if (Mathf.DeltaAngle(0, transform.eulerAngles.x) > -85)
             {
-                if (transform.eulerAngles.x < 80)
+                if (Mathf.DeltaAngle(0, transform.eulerAngles.x) < 80)
 
                 {
                     if (transform.eulerAngles.y > 190)
@@ -954,13 +957,16 @@ void pakkofalse ()
                 axleInfo.rightWheel.brakeTorque = 110.117f;  
             }
 
-            // Hard brake holds 10000 torque. It is re-invoked every fixed step, and each call
-            // clears superjarrutus 5 s later.
+            // Hard brake holds 10000 torque. One clear is queued per hard brake, 5 s after it
+            // starts.
             if (superjarrutus == true)
             {
                 axleInfo.leftWheel.brakeTorque = 10000;
                 axleInfo.rightWheel.brakeTorque = 10000;
-                Invoke("superjarrutuspois", 5f);
+                if (!IsInvoking("superjarrutuspois"))
+                {
+                    Invoke("superjarrutuspois", 5f);
+                }
             }
 
 

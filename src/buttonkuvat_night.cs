@@ -202,9 +202,10 @@ public class buttonkuvat_night : MonoBehaviour
                 image.enabled = true;
             }
         }
+        // Level 18 has no next level; its check lights the button flagged pokaali5.
         if (lapi18night == 1)
         {
-            if (b5)
+            if (pokaali5)
             {
                 image.enabled = true;
             }

@@ -133,14 +133,14 @@ public class ilmaImagejarru : MonoBehaviour
 
             
 
-            // Each frame adds haivytysnopeus × fixedDeltaTime to alpha; at 1 and 0.02 that is
-            // 0.02, so it takes about 25 frames to pass 0.5, where the fade stops.
+            // Each frame adds haivytysnopeus × deltaTime to alpha; at 1 it takes about 0.5 s to
+            // pass 0.5, where the fade stops, at any frame rate.
             if (color.a <= 0.5f && venattu)
             {
 
                 floatti = color.a;
 
-                color.a = color.a + haivytysnopeus * Time.fixedDeltaTime;
+                color.a = color.a + haivytysnopeus * Time.deltaTime;
                 color.r = reset.r;
                 color.b = reset.b;
                 color.g = reset.g;

@@ -173,13 +173,13 @@ public class poliisi : MonoBehaviour {
 
             foreach (AxleInfo2 axleInfo in axleInfos)
             {
-                // && binds tighter than ||, so grounding depends on rightWheel alone. The last
+                // && binds tighter than ||, so ammusOsunu gates only the right wheel here. The last
                 // axle in the list decides the final value.
-                if(axleInfo.rightWheel.isGrounded == true || axleInfo.rightWheel.isGrounded == true && ammusOsunu == false)
+                if(axleInfo.leftWheel.isGrounded == true || axleInfo.rightWheel.isGrounded == true && ammusOsunu == false)
                 {
                     renkaatmaassa = true;
                 }
-                if (axleInfo.rightWheel.isGrounded == false && axleInfo.rightWheel.isGrounded == false && ammusOsunu == false)
+                if (axleInfo.leftWheel.isGrounded == false && axleInfo.rightWheel.isGrounded == false && ammusOsunu == false)
                 {
                     renkaatmaassa = false;
                 }

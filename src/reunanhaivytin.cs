@@ -53,7 +53,7 @@ public class reunanhaivytin : MonoBehaviour
         // Stopping affects only the two fade-in branches; fade-out still runs.
         if (lopetahimmennys == false)
         {
-            if (himmennys == true && color.a <= 200f && liikutus2 == true)
+            if (himmennys == true && color.a <= 1f && liikutus2 == true)
             {
 
             color.a += 0.15f * Time.fixedDeltaTime;
@@ -65,7 +65,7 @@ public class reunanhaivytin : MonoBehaviour
 
             // This branch clears himmennys, so the slow 0.15 per second fade-in gives way to this
             // 0.5 per second one.
-            if(erinopeehimmee == true && color.a <= 200f)
+            if(erinopeehimmee == true && color.a <= 1f)
             {
             himmennys = false;
             color.a += 0.5f * Time.fixedDeltaTime;

@@ -21,7 +21,7 @@ public class texmexhaivytin : MonoBehaviour
     }
     void FixedUpdate()
     {
-        if (haivyta = true)
+        if (haivyta == true)
         {
             // At 0.25 alpha per second, going from 1 to 0 takes 4 s.
             colorface.a -= 0.25f * Time.fixedDeltaTime;

@@ -79,8 +79,9 @@ public class viivakinemaatti : MonoBehaviour {
 				if(other.transform.tag != "viivapaalle")
 				{
 					estin = true;
-					// Each hit schedules its own reset, so an earlier timer can clear estin before
-					// a later hit's 3.5 seconds are up.
+					// Each hit restarts the reset timer, so the block lasts 3.5 seconds from the
+					// latest hit.
+					CancelInvoke("neljasek");
 					Invoke("neljasek", 3.5f);
 
 				
@@ -112,9 +113,16 @@ public class viivakinemaatti : MonoBehaviour {
 																					}
 
 	}
+	/// <summary>
+	/// Ends a hit's block, unless the message window is shown: then Update ends it when the window
+	/// closes.
+	/// </summary>
 	void neljasek()
 	{
-		estin = false;
+		if (!viesti)
+		{
+			estin = false;
+		}
 		}
 
 	/// <summary>

@@ -178,6 +178,7 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Runtime.invokes.Add(new Runtime.Pending { owner = this, method = methodName, due = Time.time + time, rate = repeatRate });
         public void CancelInvoke() => Runtime.invokes.RemoveAll(p => p.owner == (object)this);
         public void CancelInvoke(string methodName) => Runtime.invokes.RemoveAll(p => p.owner == (object)this && p.method == methodName);
+        public bool IsInvoking(string methodName) => Runtime.invokes.Exists(p => p.owner == (object)this && p.method == methodName);
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {

@@ -97,6 +97,8 @@ namespace UnityEngine
         public static void SetTouches(params Touch[] touches) => Input.touchList = touches;
         /// <summary>An immediate-mode GUI button clicked this frame, by its label.</summary>
         public static string GuiClick;
+        /// <summary>Whether the ad service has an ad to show (it has, unless a test says not).</summary>
+        public static void SetAdFill(bool fill) => Advertisements.Advertisement.fill = fill;
         /// <summary>Presses or releases an on-screen CrossPlatformInput button.</summary>
         public static void SetButton(string name, bool down) => UnityStandardAssets.CrossPlatformInput.CrossPlatformInputManager.Set(name, down);
         /// <summary>A click on a UI button: its onClick listeners run if it is shown.</summary>

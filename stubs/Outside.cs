@@ -77,13 +77,14 @@ public static class Everyplay
 
 namespace UnityEngine.Advertisements
 {
-    /// <summary>Stand-in for the ad service: ready once initialized; a shown ad is recorded.</summary>
+    /// <summary>Stand-in for the ad service: ready once initialized while it has an ad to fill; a shown ad is recorded.</summary>
     public static class Advertisement
     {
         static bool initialized;
-        internal static void Reset() => initialized = false;
+        internal static bool fill = true;
+        internal static void Reset() { initialized = false; fill = true; }
         public static void Initialize(string gameId, bool testMode) => initialized = true;
-        public static bool IsReady() => initialized;
+        public static bool IsReady() => initialized && fill;
         public static void Show() => Host.Record("Advertisement.Show");
     }
 }

@@ -59,6 +59,67 @@ public class DrawingTests : World
     }
 
     [Fact]
+    public void Planks_lie_where_the_pointer_drew_them_when_the_pen_is_moved_and_turned()
+    {
+        Liness pen = null;
+        Liness2 pen2 = null;
+        Host.Build(() =>
+        {
+            Scene.Add<Camera>("cam", null, "MainCamera", new Vector3(0, 0, -10));
+            pen = Scene.Fill(Scene.Add<Liness>("pen", null, "Untagged", new Vector3(3, 1, 0)));
+            pen.transform.rotation = Quaternion.Euler(0, 0, 30);
+            pen.hiiriohjaus = true;
+            pen2 = Scene.Fill(Scene.Add<Liness2>("pen2", null, "Untagged", new Vector3(-2, 4, 0)));
+            pen2.transform.rotation = Quaternion.Euler(0, 0, -45);
+            var paint = Scene.Fill(Scene.Add<PlayerScript2>("paint"));
+            paint.Liness = pen;
+            paint.Liness2 = pen2;
+            paint.maxHealth = 2000;
+        });
+        Host.Frame();
+        var drawn = new[] { new Vector3(700, 500, 10), new Vector3(900, 600, 10), new Vector3(1100, 500, 10) };
+        foreach (var p in drawn)
+        {
+            Host.SetMouse(0, true, p);
+            Host.Frame();
+        }
+        Host.SetMouse(0, false, drawn[2]);
+        Host.Frame();
+        foreach (var p in drawn)
+        {
+            Host.SetTouches(new Touch { position = p, phase = TouchPhase.Moved, tapCount = 1 });
+            Host.Frame();
+        }
+        Host.SetTouches();
+        Host.Frame();
+
+        var world = drawn.Select(p => Camera.main.ScreenToWorldPoint(p)).ToArray();
+        var planks = All<poistinvittu>().Select(p => p.transform).ToArray();
+        Assert.Equal(4, planks.Length);
+        for (int i = 0; i < 4; i++)
+        {
+            Vector3 a = world[i % 2], b = world[i % 2 + 1];
+            Assert.True(Vector3.Distance((a + b) * 0.5f, planks[i].position) < 1e-3f, $"plank {i} at {planks[i].position}");
+            Assert.True(Vector3.Distance((b - a).normalized, planks[i].forward) < 1e-3f, $"plank {i} faces {planks[i].forward}");
+        }
+        foreach (var line in All<LineRenderer>())
+        {
+            var drawer = line.transform.parent;
+            Assert.Equal(drawer.position, line.transform.position);
+            Assert.Equal(drawer.rotation, line.transform.rotation);
+        }
+
+        for (int i = 0; i < 30; i++)
+        {
+            Host.SetMouse(0, true, new Vector3(960 + i % 2 * 30, 540 + i % 3 * 20, 10));
+            Host.SetTouches(new Touch { position = new Vector2(960 + i % 3 * 20, 540 + i % 2 * 30), phase = TouchPhase.Moved, tapCount = 1 });
+            Host.Frame();
+        }
+        Assert.True(All<LineRenderer>().Length > 4 + 2 * 29);
+        Assert.All(All<LineRenderer>(), l => Assert.True(l.startWidth > 0));
+    }
+
+    [Fact]
     public void A_rainbow_is_spawned_where_the_second_finger_lands()
     {
         var rainbow = Built(() =>
@@ -86,6 +147,16 @@ public class DrawingTests : World
         Host.Run(3.4f);
         Assert.True(level.body.isKinematic);
         Host.Run(0.2f);
+        Assert.False(level.body.isKinematic);
+
+        var window = Object.FindObjectOfType<viivakinemaatti>().Tankkiviesti;
+        window.SetActive(true);
+        Host.Frame();
+        Host.Trigger("OnTriggerEnter", sensor, Scene.Add<BoxCollider>("plank"));
+        Host.Run(3.6f);
+        Assert.True(level.body.isKinematic);
+        window.SetActive(false);
+        Host.Run(0.1f);
         Assert.False(level.body.isKinematic);
     }
 }

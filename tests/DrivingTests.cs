@@ -58,6 +58,15 @@ public class DrivingTests : World
         Host.Frame();
         Host.Frame();
         Assert.Equal(4, level.wheels[0].suspensionSpring.spring);
+
+        level.car.superjarrutus = true;
+        Host.Run(5.1f);
+        Assert.False(level.car.superjarrutus);
+        Host.Run(1);
+        level.car.superjarrutus = true;
+        Host.Run(0.2f);
+        Assert.True(level.car.superjarrutus);
+        Assert.Equal(10000, level.wheels[0].brakeTorque);
     }
 
     [Fact]
@@ -82,6 +91,7 @@ public class DrivingTests : World
         Host.Trigger("OnTriggerStay", level.carBody, bullet);
         Drive(0.1f);
         Assert.True(level.fuel.Fuel0);
+        Assert.Equal(0, level.fuel.currentHealth);
         Assert.True(level.car.Bensaloppu);
         Assert.Equal(0, level.car.kaasu);
     }

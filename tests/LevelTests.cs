@@ -228,6 +228,12 @@ public class LevelTests : World
         Assert.Equal(1500, PlayerPrefs.GetInt(PlayerData.COINS));
         Host.Run(3.1f);
         Assert.Equal(" ", meter.lvltexty.text);
+
+        PlayerPrefs.SetInt("lvl", 18);
+        PlayerPrefs.SetInt("next", 5000);
+        player.transform.position = new Vector3(5100, 0, 0);
+        Host.Run(0.1f);
+        Assert.Equal(1500 + 7500, PlayerPrefs.GetInt(PlayerData.COINS));
     }
 
     [Fact]
@@ -319,6 +325,11 @@ public class LevelTests : World
         Host.Frame();
         Assert.Single(Host.Records, "Advertisement.Show");
         Host.Run(0.2f);
+        Assert.Equal(2, Host.Records.Count(r => r == "Advertisement.Show"));
+
+        Host.SetAdFill(false);
+        Host.Click(Scene.Button("ad", ads.ShowAd));
+        Assert.Equal(2000, PlayerPrefs.GetInt(PlayerData.COINS));
         Assert.Equal(2, Host.Records.Count(r => r == "Advertisement.Show"));
     }
 }

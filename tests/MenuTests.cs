@@ -193,6 +193,12 @@ public class MenuTests : World
         Host.Run(1.1f);
         Everyplay.StopRecording();
         Assert.NotNull(sprite.sprite);
+
+        var shown = sprite.sprite;
+        Host.OpenScene("next");
+        Everyplay.StartRecording();
+        Everyplay.StopRecording();
+        Assert.Same(shown, sprite.sprite);
     }
 
     [Fact]

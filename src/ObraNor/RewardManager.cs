@@ -108,6 +108,7 @@ namespace ObraNor
                 if (hrs >= 24 && hrs < 48)
                 {
                     rewardTaken = true;
+                    msgText.text = string.Format(MSG_REWARD_CLAIM, rewardBatch[currentBatch].dailyBonusData[currentDay].quanityOrID);
                 }
 
                 if (hrs < 24)
