@@ -136,7 +136,8 @@ namespace UnityEngine
     public class LineRenderer : Renderer
     {
         public bool useWorldSpace = true;
-        public float startWidth, endWidth;
+        public float startWidth;
+        float endWidth;
         Vector3[] positions = new Vector3[0];
         public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
         public void SetVertexCount(int count) => Array.Resize(ref positions, count);

@@ -77,7 +77,8 @@ public static class Everyplay
 
 namespace UnityEngine.Advertisements
 {
-    /// <summary>Stand-in for the ad service: ready once initialized while it has an ad to fill; a shown ad is recorded.</summary>
+    /// <summary>Stand-in for the ad service: ready once initialized while it has an ad to show;
+    /// a shown ad is recorded.</summary>
     public static class Advertisement
     {
         static bool initialized;
