@@ -173,10 +173,9 @@ public class Liness : MonoBehaviour {
 					// gives a sketchy look. The points list grows for the whole session and is
 					// never cleared, so this loop cost grows too.
 					foreach (Vector3 point in points) {
-						Vector3 p = point;
-						float d = Vector3.Distance (p, curr);
+						float d = Vector3.Distance (point, curr);
 						if (d < 1 && Random.value > 0.9f) {
-							createLine (p, curr, lineSizeSmall, lineColorSmall);
+							createLine (point, curr, lineSizeSmall, lineColorSmall);
 						}
 					}
 					points.Add (curr);
@@ -229,10 +228,9 @@ public class Liness : MonoBehaviour {
 					createLine (last, curr, lineSizeLarge, lineColorLarge);
 
 					foreach (Vector3 point in points) {
-						Vector3 p = point;
-						float d = Vector3.Distance (p, curr);
+						float d = Vector3.Distance (point, curr);
 						if (d < 1 && Random.value > 0.9f) {
-							createLine (p, curr, lineSizeSmall, lineColorSmall);
+							createLine (point, curr, lineSizeSmall, lineColorSmall);
 						}
 					}
 					points.Add (curr);
@@ -254,8 +252,7 @@ public class Liness : MonoBehaviour {
 	void createLine (Vector3 start, Vector3 end, float lineSize, Color c) {
 		if (Piirto) {
 			GameObject lineObject = new GameObject ("canvas" + canvasIndex);
-			viivavari liineri = lineObject.AddComponent<viivavari> ();
-			float alfaValue = Time.time * 0.2f;
+			lineObject.AddComponent<viivavari> ();
 			lineObject.transform.SetParent (transform, false);
 			lineObject.transform.rotation = transform.rotation;
 			LineRenderer lineRend = lineObject.AddComponent<LineRenderer> ();
@@ -267,9 +264,8 @@ public class Liness : MonoBehaviour {
 			lineRend.SetPosition (0, start);
 			lineRend.SetPosition (1, end);
 			canvasIndex++;
-			Killer dddd = GetComponent<Killer> ();
 
-			Killer abaa = lineObject.AddComponent<Killer> ();
+			lineObject.AddComponent<Killer> ();
 
 			// --------------------- COLLIDER KEEPER ---------------------
 			GameObject colliderKeeper = new GameObject ("colliderKeeper");
@@ -301,15 +297,8 @@ public class Liness : MonoBehaviour {
 			// Example: a segment 3 units long gives scale (7, 0.3, 3). The collider is then 35
 			// wide and 3 long.
 			colliderKeeper.transform.localScale = new Vector3 (7, 0.3f, Vector3.Distance (start, end));
-
-
-			Killer dddd1 = GetComponent<Killer> ();
-			Killer abaa1 = colliderKeeper.AddComponent<Killer> ();
-
-
-
-			poistinvittu dddd12 = GetComponent<poistinvittu> ();
-			poistinvittu abaa12 = colliderKeeper.AddComponent<poistinvittu> ();
+			colliderKeeper.AddComponent<Killer> ();
+			colliderKeeper.AddComponent<poistinvittu> ();
 
 
 			// The position is set again after the scale change. The value is the same midpoint.

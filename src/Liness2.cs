@@ -142,10 +142,9 @@ public class Liness2 : MonoBehaviour {
 				createLine (last, curr, lineSizeLarge, lineColorLarge);
 
 				foreach (Vector3 point in points) {
-					Vector3 p = point;
-					float d = Vector3.Distance(p, curr);
+					float d = Vector3.Distance(point, curr);
 					if (d < 1 && Random.value > 0.9f) {
-						createLine (p, curr, lineSizeSmall, lineColorSmall);
+						createLine (point, curr, lineSizeSmall, lineColorSmall);
 					}
 				}
 				points.Add (curr);
@@ -166,8 +165,7 @@ public class Liness2 : MonoBehaviour {
 		if (Piirto) {
 		// ------------------- VISUAL-MESH ---------------------
 		GameObject lineObject = new GameObject("canvas" + canvasIndex);
-		viivavari liineri = lineObject.AddComponent<viivavari> ();
-			float alfaValue = Time.time * 0.2f;
+		lineObject.AddComponent<viivavari> ();
 
 			lineObject.transform.SetParent(transform, false);
 		lineObject.transform.rotation = transform.rotation;
@@ -180,10 +178,8 @@ public class Liness2 : MonoBehaviour {
 		lineRend.SetPosition (0, start);
 		lineRend.SetPosition (1, end);
 		canvasIndex++;
-		
-			Killer dddd = GetComponent<Killer> ();
 
-			Killer abaa = lineObject.AddComponent<Killer> ();
+			lineObject.AddComponent<Killer> ();
 
 			// --------------------- COLLIDER KEEPER ---------------------
 		GameObject colliderKeeper = new GameObject("colliderKeeper");
@@ -214,15 +210,8 @@ public class Liness2 : MonoBehaviour {
 		// The z scale equals the segment length, so the unit-deep box stretches to the segment's
 		// full length. lossyScale.z below reads that length back, scaled by any parent.
 		colliderKeeper.transform.localScale = new Vector3(7, 0.3f, Vector3.Distance(start, end));
-
-
-			Killer dddd1 = GetComponent<Killer> ();
-			Killer abaa1 = colliderKeeper.AddComponent<Killer> ();
-
-
-
-			poistinvittu dddd12 = GetComponent<poistinvittu> ();
-			poistinvittu abaa12 = colliderKeeper.AddComponent<poistinvittu> ();
+			colliderKeeper.AddComponent<Killer> ();
+			colliderKeeper.AddComponent<poistinvittu> ();
 
 
 

@@ -76,7 +76,7 @@ public class PlayerScript2 : MonoBehaviour
         {
 
             touch = Input.GetTouch(0);
-            kiss = touch.tapCount > 0 ? true : false;
+            kiss = touch.tapCount > 0;
             if (kiss)
             {
             }

@@ -16,8 +16,6 @@ public class paintinalarajahaly : MonoBehaviour {
 	
 		this.PlayerScript2 = GetComponent<PlayerScript2>();
 		this.PlayerScript2 = FindObjectOfType(typeof(PlayerScript2)) as PlayerScript2;
-		anim.GetComponent<Animation> ();
-		AudioSource audio = GetComponent<AudioSource> ();
 }
 
 	void nytkyttaja()

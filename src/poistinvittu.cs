@@ -93,7 +93,6 @@ public class poistinvittu : MonoBehaviour
             Vector3 euler = transform.eulerAngles;
             if (euler.y == 0 || euler.y == 180)
             {
-                euler.x = euler.x;
                 euler.z = 0;
                 euler.y = 90;
 
@@ -103,7 +102,6 @@ public class poistinvittu : MonoBehaviour
             }
             if (euler.y > 170 || euler.y > 2 && euler.y < 20)
             {
-                euler.x = euler.x;
                 euler.z = 0;
                 euler.y = -90;
 
