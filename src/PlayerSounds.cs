@@ -8,7 +8,6 @@ public class PlayerSounds : MonoBehaviour
 
     private void Start()
     {
-        AudioSource audio = GetComponent<AudioSource>();
     }
 
     private void OnTriggerEnter(Collider other)

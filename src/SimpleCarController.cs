@@ -228,20 +228,20 @@ public class SimpleCarController : MonoBehaviour
     {
         if (KaanteisGravitaatio == false)
         {
-            Vector3 zzz = transform.eulerAngles;
-            zzz.x = 0;
-            zzz.y = 270;
-            zzz.z = 0;
-            transform.eulerAngles = zzz;
+            Vector3 euler = transform.eulerAngles;
+            euler.x = 0;
+            euler.y = 270;
+            euler.z = 0;
+            transform.eulerAngles = euler;
         }
         
         if (KaanteisGravitaatio == true)
         {
-            Vector3 zzz = transform.eulerAngles;
-            zzz.x = 0;
-            zzz.y = 270;
-            zzz.z = 180;
-            transform.eulerAngles = zzz;
+            Vector3 euler = transform.eulerAngles;
+            euler.x = 0;
+            euler.y = 270;
+            euler.z = 180;
+            transform.eulerAngles = euler;
         }
         
     }
@@ -386,9 +386,9 @@ void pakkofalse ()
     {
         if (KaanteisGravitaatio == false)
         {
-            Vector3 zzz = transform.eulerAngles;
-            zzz.y = 270;
-            zzz.z = 0;
+            Vector3 euler = transform.eulerAngles;
+            euler.y = 270;
+            euler.z = 0;
             valotYlapuoli.SetActive(true);
             valotAlapuoli.SetActive(false);
 
@@ -402,7 +402,7 @@ void pakkofalse ()
                     {
                         if (transform.eulerAngles.y < 353)
                         {
-                            transform.eulerAngles = zzz;
+                            transform.eulerAngles = euler;
                         }
                     }
                 }
@@ -413,9 +413,9 @@ void pakkofalse ()
         {
             valotYlapuoli.SetActive(false);
             valotAlapuoli.SetActive(true);
-            Vector3 zzz = transform.eulerAngles;
-            zzz.y = 270;
-            zzz.z = 180;
+            Vector3 euler = transform.eulerAngles;
+            euler.y = 270;
+            euler.z = 180;
             
             if (Mathf.DeltaAngle(0, transform.eulerAngles.x) > -85)
             {
@@ -427,7 +427,7 @@ void pakkofalse ()
                     {
                         if (transform.eulerAngles.y < 353)
                         {
-                            transform.eulerAngles = zzz;
+                            transform.eulerAngles = euler;
                         }
                     }
                 }

@@ -12,7 +12,7 @@ public class d_gravitaatio : MonoBehaviour
     /// <summary>
     /// Any entering collider runs this, not only the player.
     /// </summary>
-    private void OnTriggerEnter(Collider Player)
+    private void OnTriggerEnter(Collider other)
     {
         // Runs only when this object's x has moved since the last relocation, so one position
         // moves the player at most once.

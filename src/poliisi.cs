@@ -166,8 +166,7 @@ public class poliisi : MonoBehaviour {
             // rotation frozen.
             rb.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezeRotationZ;
 
-            float motor = maxMotorTorque * 1;
-            float steering = maxSteeringAngle * Input.GetAxis("Horizontal");
+            float motor = maxMotorTorque;
 
 
 
