@@ -36,7 +36,6 @@ public class Meter : MonoBehaviour
         player = GameObject.FindGameObjectWithTag("Player");
         leveltekstinpoistin();
         bonustekstinpoistin();
-        AudioSource audio = GetComponent<AudioSource>();
 
         // The start x is taken once, so all distance is measured from where the player stood when
         // this component started.

@@ -274,7 +274,7 @@ public class city1kenttaasettelija : MonoBehaviour
 
         // Only the FindObjectOfType result is kept. If the scene has no kello, the next line
         // throws a NullReferenceException.
-        kello = GetComponent<kello>() as kello;
+        kello = GetComponent<kello>();
         kello = FindObjectOfType(typeof(kello)) as kello;
         kello.kultaaika = kultaAika;
         kello.hopeaaika = hopeaAika;
@@ -282,7 +282,7 @@ public class city1kenttaasettelija : MonoBehaviour
 
         // Only the FindObjectOfType result is kept. If the scene has no Pistelaskuri, the
         // assignments below throw.
-        Pistelaskuri = GetComponent<Pistelaskuri>() as Pistelaskuri;
+        Pistelaskuri = GetComponent<Pistelaskuri>();
         Pistelaskuri = FindObjectOfType(typeof(Pistelaskuri)) as Pistelaskuri;
 
         // "0.000" always prints three decimals, e.g. 60 becomes "60.000"; the decimal separator

@@ -130,34 +130,34 @@ public class d_lvl : MonoBehaviour
         Laatta6_sij = new Transform[Laatta6.Length];
 
         //ottaminen laatoilta osoitteiksi
-        foreach (var roi in Laatta1)
+        foreach (var laatta in Laatta1)
         {
-            Laatta1_sij[a] = roi.transform;
+            Laatta1_sij[a] = laatta.transform;
             a++;
         }
-        foreach (var val in Laatta2)
+        foreach (var laatta in Laatta2)
         {
-            Laatta2_sij[b] = val.transform;
+            Laatta2_sij[b] = laatta.transform;
             b++;
         }
-        foreach (var arp in Laatta3)
+        foreach (var laatta in Laatta3)
         {
-            Laatta3_sij[c] = arp.transform;
+            Laatta3_sij[c] = laatta.transform;
             c++;
         }
-        foreach (var ast in Laatta4)
+        foreach (var laatta in Laatta4)
         {
-            Laatta4_sij[d] = ast.transform;
+            Laatta4_sij[d] = laatta.transform;
             d++;
         }
-        foreach (var ane in Laatta5)
+        foreach (var laatta in Laatta5)
         {
-            Laatta5_sij[e] = ane.transform;
+            Laatta5_sij[e] = laatta.transform;
             e++;
         }
-        foreach (var aur in Laatta6)
+        foreach (var laatta in Laatta6)
         {
-            Laatta6_sij[f] = aur.transform;
+            Laatta6_sij[f] = laatta.transform;
             f++;
         }
     }
