@@ -17,8 +17,8 @@ public class LastThumbnailSprite : MonoBehaviour
         mySpriteRenderer = GetComponent<SpriteRenderer>();
         // The height follows the screen's proportions: a 1920×1080 screen gives 128 × 0.5625 = 72
         // pixels.
-        float aspect = (float)Screen.height / (float)Screen.width;
-        thumbnailHeight = Mathf.RoundToInt((float)thumbnailWidth * aspect);
+        float aspect = (float)Screen.height / Screen.width;
+        thumbnailHeight = Mathf.RoundToInt(thumbnailWidth * aspect);
 
         myThumbnailTexture = new Texture2D(thumbnailWidth, thumbnailHeight, TextureFormat.RGBA32, false);
         myThumbnailTexture.wrapMode = TextureWrapMode.Clamp;

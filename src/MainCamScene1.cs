@@ -31,7 +31,6 @@ public class MainCamScene1 : MonoBehaviour
     void Start()
     {
         oikeus_jatkaa = false;
-        AudioSource audio = GetComponent<AudioSource>();
         
         // GetInt returns 0 when the key was never saved, so the cup circle shows until a world is
         // first opened.

@@ -29,16 +29,14 @@ public class autonpyöräyttäjä : MonoBehaviour {
 
 			// Rises lisäys units per physics step, sinks laskunopeus units; MoveTowards never
 			// passes the target.
-			float steps = (kerroin);
-			transform.position = Vector3.MoveTowards (transform.position, targetYla.position, steps);
+			transform.position = Vector3.MoveTowards (transform.position, targetYla.position, kerroin);
 
 		}
 
 		if (haettuauto != TamaAuto){
 
 			kerroin = lisäys;
-			float steps = (laskunopeus);
-			transform.position = Vector3.MoveTowards (transform.position, targetAla.position, steps);
+			transform.position = Vector3.MoveTowards (transform.position, targetAla.position, laskunopeus);
 
 		}
 

@@ -53,24 +53,24 @@ public class buttonkuvat_night : MonoBehaviour
 
         // PlayerPrefs.GetInt returns 0 for a missing key, so a fresh install reads every night
         // level as not cleared.
-        lapi1night = PlayerPrefs.GetInt(("lapi1night"));
-        lapi2night = PlayerPrefs.GetInt(("lapi2night"));
-        lapi3night = PlayerPrefs.GetInt(("lapi3night"));
-        lapi4night = PlayerPrefs.GetInt(("lapi4night"));
-        lapi5night = PlayerPrefs.GetInt(("lapi5night"));
-        lapi6night = PlayerPrefs.GetInt(("lapi6night"));
-        lapi7night = PlayerPrefs.GetInt(("lapi7night"));
-        lapi8night = PlayerPrefs.GetInt(("lapi8night"));
-        lapi9night = PlayerPrefs.GetInt(("lapi9night"));
-        lapi10night = PlayerPrefs.GetInt(("lapi10night"));
-        lapi11night = PlayerPrefs.GetInt(("lapi11night"));
-        lapi12night = PlayerPrefs.GetInt(("lapi12night"));
-        lapi13night = PlayerPrefs.GetInt(("lapi13night"));
-        lapi14night = PlayerPrefs.GetInt(("lapi14night"));
-        lapi15night = PlayerPrefs.GetInt(("lapi15night"));
-        lapi16night = PlayerPrefs.GetInt(("lapi16night"));
-        lapi17night = PlayerPrefs.GetInt(("lapi17night"));
-        lapi18night = PlayerPrefs.GetInt(("lapi18night"));
+        lapi1night = PlayerPrefs.GetInt("lapi1night");
+        lapi2night = PlayerPrefs.GetInt("lapi2night");
+        lapi3night = PlayerPrefs.GetInt("lapi3night");
+        lapi4night = PlayerPrefs.GetInt("lapi4night");
+        lapi5night = PlayerPrefs.GetInt("lapi5night");
+        lapi6night = PlayerPrefs.GetInt("lapi6night");
+        lapi7night = PlayerPrefs.GetInt("lapi7night");
+        lapi8night = PlayerPrefs.GetInt("lapi8night");
+        lapi9night = PlayerPrefs.GetInt("lapi9night");
+        lapi10night = PlayerPrefs.GetInt("lapi10night");
+        lapi11night = PlayerPrefs.GetInt("lapi11night");
+        lapi12night = PlayerPrefs.GetInt("lapi12night");
+        lapi13night = PlayerPrefs.GetInt("lapi13night");
+        lapi14night = PlayerPrefs.GetInt("lapi14night");
+        lapi15night = PlayerPrefs.GetInt("lapi15night");
+        lapi16night = PlayerPrefs.GetInt("lapi16night");
+        lapi17night = PlayerPrefs.GetInt("lapi17night");
+        lapi18night = PlayerPrefs.GetInt("lapi18night");
     }
     
     /// <summary>

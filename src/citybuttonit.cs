@@ -32,24 +32,24 @@ public class citybuttonit : MonoBehaviour
     private void Update()
     {
         
-        lapi1 = PlayerPrefs.GetInt(("lapi1city"));
-        lapi2 = PlayerPrefs.GetInt(("lapi2city"));
-        lapi3 = PlayerPrefs.GetInt(("lapi3city"));
-        lapi4 = PlayerPrefs.GetInt(("lapi4city"));
-        lapi5 = PlayerPrefs.GetInt(("lapi5city"));
-        lapi6 = PlayerPrefs.GetInt(("lapi6city"));
-        lapi7 = PlayerPrefs.GetInt(("lapi7city"));
-        lapi8 = PlayerPrefs.GetInt(("lapi8city"));
-        lapi9 = PlayerPrefs.GetInt(("lapi9city"));
-        lapi10 = PlayerPrefs.GetInt(("lapi10city"));
-        lapi11 = PlayerPrefs.GetInt(("lapi11city"));
-        lapi12 = PlayerPrefs.GetInt(("lapi12city"));
-        lapi13 = PlayerPrefs.GetInt(("lapi13city"));
-        lapi14 = PlayerPrefs.GetInt(("lapi14city"));
-        lapi15 = PlayerPrefs.GetInt(("lapi15city"));
-        lapi16 = PlayerPrefs.GetInt(("lapi16city"));
-        lapi17 = PlayerPrefs.GetInt(("lapi17city"));
-        lapi18 = PlayerPrefs.GetInt(("lapi18city"));
+        lapi1 = PlayerPrefs.GetInt("lapi1city");
+        lapi2 = PlayerPrefs.GetInt("lapi2city");
+        lapi3 = PlayerPrefs.GetInt("lapi3city");
+        lapi4 = PlayerPrefs.GetInt("lapi4city");
+        lapi5 = PlayerPrefs.GetInt("lapi5city");
+        lapi6 = PlayerPrefs.GetInt("lapi6city");
+        lapi7 = PlayerPrefs.GetInt("lapi7city");
+        lapi8 = PlayerPrefs.GetInt("lapi8city");
+        lapi9 = PlayerPrefs.GetInt("lapi9city");
+        lapi10 = PlayerPrefs.GetInt("lapi10city");
+        lapi11 = PlayerPrefs.GetInt("lapi11city");
+        lapi12 = PlayerPrefs.GetInt("lapi12city");
+        lapi13 = PlayerPrefs.GetInt("lapi13city");
+        lapi14 = PlayerPrefs.GetInt("lapi14city");
+        lapi15 = PlayerPrefs.GetInt("lapi15city");
+        lapi16 = PlayerPrefs.GetInt("lapi16city");
+        lapi17 = PlayerPrefs.GetInt("lapi17city");
+        lapi18 = PlayerPrefs.GetInt("lapi18city");
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ public class desertosto : MonoBehaviour
 
     public GameObject osto;
 
-    public int nightOsto;
+    public int desertOsto;
 
     public int score;
 
@@ -22,16 +22,16 @@ public class desertosto : MonoBehaviour
     {
 
 
-        ScoreManager = GetComponent<ScoreManager>() as ScoreManager;
+        ScoreManager = GetComponent<ScoreManager>();
         ScoreManager = FindObjectOfType(typeof(ScoreManager)) as ScoreManager;
 
         // GetInt returns 0 for a missing key, so the level stays locked until ostettu stores 1.
-        nightOsto = PlayerPrefs.GetInt("desertosto");
+        desertOsto = PlayerPrefs.GetInt("desertosto");
 
         score = ScoreManager.score;
 
 
-        if (nightOsto == 1)
+        if (desertOsto == 1)
         {
             osto.SetActive(false);
             ostettu();

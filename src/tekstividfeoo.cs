@@ -3,25 +3,25 @@ using UnityEngine;
 public class tekstividfeoo : MonoBehaviour {
 
 
-    private Quaternion pimppi;
-    private Vector3 nakki;
-    private Vector3 muusi;
+    private Quaternion alkukierto;
+    private Vector3 alkupaikka;
+    private Vector3 paikka;
 
     // Use this for initialization
     void Start () {
 
         // Keeps the starting rotation and height so the text keeps those while moving in x and z.
-        pimppi = this.transform.rotation;
-        nakki = this.transform.position;
+        alkukierto = this.transform.rotation;
+        alkupaikka = this.transform.position;
     }
 	
 	// Update is called once per frame
 	void Update () {
 
 
-        muusi = this.transform.position;
-        transform.rotation = pimppi;
-        transform.position = new Vector3(muusi.x, nakki.y, muusi.z );
+        paikka = this.transform.position;
+        transform.rotation = alkukierto;
+        transform.position = new Vector3(paikka.x, alkupaikka.y, paikka.z );
         
         
         // The up arrow removes the text for good.

@@ -10,7 +10,6 @@ public class texmexhaivytin : MonoBehaviour
 
     void Awake()
     {
-        TextMeshPro textTmp = GetComponent<TextMeshPro>();
 
     }
 

@@ -180,7 +180,7 @@ namespace ObraNor
         /// Editor context menu helper. It clears every PlayerPrefs key, not only the reward keys.
         /// </summary>
         [ContextMenu("Delete Prefs")]
-        void DoSomething()
+        void DeletePrefs()
         {
             PlayerPrefs.DeleteAll();
             Debug.Log("Deleted");
@@ -242,7 +242,7 @@ namespace ObraNor
             obj.anchoredPosition = trg;
             obj.localScale = Vector3.one * 1.2f;
 
-            float percent0 = elapsedTime = 0;
+            elapsedTime = 0;
             trg = Target2Position;
 
             while (elapsedTime < delay1)
