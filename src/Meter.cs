@@ -496,17 +496,16 @@ public class Meter : MonoBehaviour
         // Position units become metres through multiplier * 0.1; with the default multiplier of 10
         // the factor is 1. For example, curPos 37.4 gives 37.4 * 10 * 0.1 = 37.4, which rounds to
         // 37. Abs makes movement to the left of the start count as distance too.
-        var new_metrimaara = Mathf.Abs(Mathf.RoundToInt(curPos * multiplier * 0.1f));
-        metrimaara = new_metrimaara;
+        metrimaara = Mathf.Abs(Mathf.RoundToInt(curPos * multiplier * 0.1f));
 
         // Best is written only when it is beaten, so it never goes down within the saved data.
-        if (new_metrimaara > PlayerPrefs.GetInt("Best"))
+        if (metrimaara > PlayerPrefs.GetInt("Best"))
         {
-            PlayerPrefs.SetInt("Best", new_metrimaara);
+            PlayerPrefs.SetInt("Best", metrimaara);
         }
 
         // Best is read back after the possible write, so a new record shows on the same frame it
         // is set.
-        guitexty.text = new_metrimaara + "m (" + PlayerPrefs.GetInt("Best") + "m)  Next Level " + next + "m";
+        guitexty.text = metrimaara + "m (" + PlayerPrefs.GetInt("Best") + "m)  Next Level " + next + "m";
     }
 }

@@ -12,21 +12,21 @@ public class d_lvl : MonoBehaviour
     public int edessa_nakyvat = 2;
 
     /// <summary>
-    /// a to f serve only as fill indices in Start and end equal to each group's length; o to t hold
-    /// each group's nearest index in Update.
+    /// laskuri1 to laskuri6 serve only as fill indices in Start and end equal to each group's length;
+    /// lahin1 to lahin6 hold each group's nearest index in Update.
     /// </summary>
-    int a;//laatta1
-    int b;//laatta2
-    int c;//laatta3
-    int d;//laatta4
-    int e;//laatta5
-    int f;//laatta6
-    int o;//laskuri1
-    int p;//laskuri2
-    int q;//laskuri3
-    int r;//laskuri4
-    int s;//laskuri5
-    int t;//laskuri6
+    int laskuri1;
+    int laskuri2;
+    int laskuri3;
+    int laskuri4;
+    int laskuri5;
+    int laskuri6;
+    int lahin1;
+    int lahin2;
+    int lahin3;
+    int lahin4;
+    int lahin5;
+    int lahin6;
     //kaikki
     public GameObject[] Laatta1;
     public GameObject[] Laatta2;
@@ -75,18 +75,18 @@ public class d_lvl : MonoBehaviour
     void Start()
     {
         //laskurit nollaksi
-        a = 0;
-        b = 0;
-        c = 0;
-        d = 0;
-        e = 0;
-        f = 0;
-        o = 0;
-        p = 0;
-        q = 0;
-        r = 0;
-        s = 0;
-        t = 0;
+        laskuri1 = 0;
+        laskuri2 = 0;
+        laskuri3 = 0;
+        laskuri4 = 0;
+        laskuri5 = 0;
+        laskuri6 = 0;
+        lahin1 = 0;
+        lahin2 = 0;
+        lahin3 = 0;
+        lahin4 = 0;
+        lahin5 = 0;
+        lahin6 = 0;
 
         //etsi taulukko
         Laatta1 = GameObject
@@ -132,33 +132,33 @@ public class d_lvl : MonoBehaviour
         //ottaminen laatoilta osoitteiksi
         foreach (var laatta in Laatta1)
         {
-            Laatta1_sij[a] = laatta.transform;
-            a++;
+            Laatta1_sij[laskuri1] = laatta.transform;
+            laskuri1++;
         }
         foreach (var laatta in Laatta2)
         {
-            Laatta2_sij[b] = laatta.transform;
-            b++;
+            Laatta2_sij[laskuri2] = laatta.transform;
+            laskuri2++;
         }
         foreach (var laatta in Laatta3)
         {
-            Laatta3_sij[c] = laatta.transform;
-            c++;
+            Laatta3_sij[laskuri3] = laatta.transform;
+            laskuri3++;
         }
         foreach (var laatta in Laatta4)
         {
-            Laatta4_sij[d] = laatta.transform;
-            d++;
+            Laatta4_sij[laskuri4] = laatta.transform;
+            laskuri4++;
         }
         foreach (var laatta in Laatta5)
         {
-            Laatta5_sij[e] = laatta.transform;
-            e++;
+            Laatta5_sij[laskuri5] = laatta.transform;
+            laskuri5++;
         }
         foreach (var laatta in Laatta6)
         {
-            Laatta6_sij[f] = laatta.transform;
-            f++;
+            Laatta6_sij[laskuri6] = laatta.transform;
+            laskuri6++;
         }
     }
     private void Update()
@@ -167,93 +167,93 @@ public class d_lvl : MonoBehaviour
         Lahin_laatta1 = LoytajaSaaPitaa1(Laatta1_sij);
         // Each tag needs at least one active object: with none, the nearest is null, IndexOf
         // returns -1 and the flag lookup below throws. Every group is searched in full each frame.
-        o = System.Array.IndexOf(Laatta1_sij, Lahin_laatta1);
+        lahin1 = System.Array.IndexOf(Laatta1_sij, Lahin_laatta1);
         Lahin_laatta2 = LoytajaSaaPitaa2(Laatta2_sij);
-        p = System.Array.IndexOf(Laatta2_sij, Lahin_laatta2);
+        lahin2 = System.Array.IndexOf(Laatta2_sij, Lahin_laatta2);
         Lahin_laatta3 = LoytajaSaaPitaa3(Laatta3_sij);
-        q = System.Array.IndexOf(Laatta3_sij, Lahin_laatta3);
+        lahin3 = System.Array.IndexOf(Laatta3_sij, Lahin_laatta3);
         Lahin_laatta4 = LoytajaSaaPitaa4(Laatta4_sij);
-        r = System.Array.IndexOf(Laatta4_sij, Lahin_laatta4);
+        lahin4 = System.Array.IndexOf(Laatta4_sij, Lahin_laatta4);
         Lahin_laatta5 = LoytajaSaaPitaa5(Laatta5_sij);
-        s = System.Array.IndexOf(Laatta5_sij, Lahin_laatta5);
+        lahin5 = System.Array.IndexOf(Laatta5_sij, Lahin_laatta5);
         Lahin_laatta6 = LoytajaSaaPitaa6(Laatta6_sij);
-        t = System.Array.IndexOf(Laatta6_sij, Lahin_laatta6);
+        lahin6 = System.Array.IndexOf(Laatta6_sij, Lahin_laatta6);
 
         //------------luominen
 
         //laatta 1-----------------------------
-        if (!Laatta1_luodut[o])
+        if (!Laatta1_luodut[lahin1])
         {
             // The tile takes the marker's position with zero rotation, ignoring the marker's own
             // rotation. The flag is set after spawning and never cleared, so a marker gets a tile
             // at most once per scene load.
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta1.transform, Laatta1[o].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta1_luodut[o] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta1.transform, Laatta1[lahin1].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta1_luodut[lahin1] = true;
         } //esiluominen
         // Look-ahead to the next marker in name order. With five markers and the nearest at index
         // 4, 4 + 1 = 5 is not below 5, so the last marker has no look-ahead.
-        if (o + 1 < Laatta1_luodut.Length && !Laatta1_luodut[o + 1])
+        if (lahin1 + 1 < Laatta1_luodut.Length && !Laatta1_luodut[lahin1 + 1])
         {
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta1.transform, Laatta1[o + 1].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta1_luodut[o + 1] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta1.transform, Laatta1[lahin1 + 1].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta1_luodut[lahin1 + 1] = true;
         }
 
         //laatta 2 --------------------
-        if (!Laatta2_luodut[p])
+        if (!Laatta2_luodut[lahin2])
         {
             // Groups 2 to 6 follow the same two steps with their own index, flags and prefab.
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta2.transform, Laatta2[p].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta2_luodut[p] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta2.transform, Laatta2[lahin2].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta2_luodut[lahin2] = true;
         }//esiluominen
-        if (p + 1 < Laatta2_luodut.Length && !Laatta2_luodut[p + 1])
+        if (lahin2 + 1 < Laatta2_luodut.Length && !Laatta2_luodut[lahin2 + 1])
         {
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta2.transform, Laatta2[p + 1].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta2_luodut[p + 1] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta2.transform, Laatta2[lahin2 + 1].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta2_luodut[lahin2 + 1] = true;
         }
 
         //laatta 3 ---------------
-        if (!Laatta3_luodut[q])
+        if (!Laatta3_luodut[lahin3])
         {
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta3.transform, Laatta3[q].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta3_luodut[q] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta3.transform, Laatta3[lahin3].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta3_luodut[lahin3] = true;
         } //esiluominen
-        if (q + 1 < Laatta3_luodut.Length && !Laatta3_luodut[q + 1])
+        if (lahin3 + 1 < Laatta3_luodut.Length && !Laatta3_luodut[lahin3 + 1])
         {
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta3.transform, Laatta3[q + 1].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta3_luodut[q + 1] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta3.transform, Laatta3[lahin3 + 1].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta3_luodut[lahin3 + 1] = true;
         }
         //laatta 4 ---------------
-        if (!Laatta4_luodut[r])
+        if (!Laatta4_luodut[lahin4])
         {
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta4.transform, Laatta4[r].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta4_luodut[r] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta4.transform, Laatta4[lahin4].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta4_luodut[lahin4] = true;
         } //esiluominen
-        if (r + 1 < Laatta4_luodut.Length && !Laatta4_luodut[r + 1])
+        if (lahin4 + 1 < Laatta4_luodut.Length && !Laatta4_luodut[lahin4 + 1])
         {
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta4.transform, Laatta4[r + 1].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta4_luodut[r + 1] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta4.transform, Laatta4[lahin4 + 1].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta4_luodut[lahin4 + 1] = true;
         }
         //laatta 5 ----------------
-        if (!Laatta5_luodut[s])
+        if (!Laatta5_luodut[lahin5])
         {
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta5.transform, Laatta5[s].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta5_luodut[s] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta5.transform, Laatta5[lahin5].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta5_luodut[lahin5] = true;
         } //esiluominen
-        if (s + 1 < Laatta5_luodut.Length && !Laatta5_luodut[s + 1])
+        if (lahin5 + 1 < Laatta5_luodut.Length && !Laatta5_luodut[lahin5 + 1])
         {
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta5.transform, Laatta5[s + 1].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta5_luodut[s + 1] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta5.transform, Laatta5[lahin5 + 1].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta5_luodut[lahin5 + 1] = true;
         }
         //laatta 6----------------
-        if (!Laatta6_luodut[t])
+        if (!Laatta6_luodut[lahin6])
         {
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta6.transform, Laatta6[t].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta6_luodut[t] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta6.transform, Laatta6[lahin6].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta6_luodut[lahin6] = true;
         } //esiluominen
-        if (t + 1 < Laatta6_luodut.Length && !Laatta6_luodut[t + 1])
+        if (lahin6 + 1 < Laatta6_luodut.Length && !Laatta6_luodut[lahin6 + 1])
         {
-            EZ_Pooling.EZ_PoolManager.Spawn(Platta6.transform, Laatta6[t + 1].transform.position, Quaternion.Euler(0, 0, 0));
-            Laatta6_luodut[t + 1] = true;
+            EZ_Pooling.EZ_PoolManager.Spawn(Platta6.transform, Laatta6[lahin6 + 1].transform.position, Quaternion.Euler(0, 0, 0));
+            Laatta6_luodut[lahin6 + 1] = true;
         }
     }
     /// <summary>
